@@ -1,0 +1,55 @@
+using UnityEngine;
+
+[System.Serializable]
+public class RescueBeetroot : MonoBehaviour {
+
+	public GameObject tomate; 
+	public GameObject banco;
+	public Animator Animador;
+	public AudioSource sond;
+
+	public float distancia;
+	
+	public bool pprecionado;
+	public bool iprecionado;
+	public bool oprecionado;
+	public bool libertada;
+	public bool colidiu;
+
+	public bool p_touch;
+	public bool i_touch;
+	public bool o_touch;
+
+	// Use this for initialization
+	void Start () 
+	{
+		tomate = GameObject.FindWithTag ("Player");
+		banco = GameObject.FindWithTag ("bancodedados");
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		distancia = Vector3.Distance (transform.position , tomate.transform.position);
+		pprecionado = Input.GetKey ("p");
+		iprecionado = Input.GetKey ("i");
+		oprecionado = Input.GetKey ("o");
+		p_touch = tomate.GetComponent<movertomate>().atacfogo;
+		o_touch = tomate.GetComponent<movertomate>().atacraio;
+		i_touch = tomate.GetComponent<movertomate>().atacagua;
+		
+		if (pprecionado == true || oprecionado == true || iprecionado == true || p_touch == true || o_touch == true || i_touch == true)
+			colidiu = true;
+		else
+			colidiu = false;
+		if (distancia <= 2 && colidiu == true && libertada == false)
+		{
+			Animador.SetBool ("salvar beterraba" , true);
+			Animador.SetBool ("beterraba livre" , true);
+			sond.Play ();
+			libertada = true;
+			banco.GetComponent<amigossalvos>().salvos = banco.GetComponent<amigossalvos>().salvos +1;
+		}
+	}
+}

@@ -1,0 +1,133 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class moverlateral : MonoBehaviour
+{
+	public RaycastHit2D raio1f;
+	public RaycastHit2D raio1t;
+	public RaycastHit2D raio2f;
+	public RaycastHit2D raio2t;
+	public RaycastHit2D raio3f;
+	public RaycastHit2D raio3t;
+	public RaycastHit2D raio4f;
+	public RaycastHit2D raio4t;
+	public Rigidbody2D tomate;
+	public Animator Animador;
+	public RaycastHit2D colisao;
+	public AudioSource Spassos;
+	public GameObject tomateninja;
+	public float tempo;
+	public float deley;
+	public Transform pes;
+	public Transform pes2;
+	public Transform pes3;
+	public Transform pes4;
+	public GameObject[] touchob;
+	public bool[] touch;
+	public GameObject[] teclaob;
+	public bool[] tecla;
+	public bool parafrent;
+	public bool paratras;
+	public bool parado;
+	public bool colisaotest;
+	public bool dor;
+	public bool correndo;
+	public float iresquerda;
+	public float irdireita;
+	public float velo;
+
+	// Use this for initialization
+	public virtual void Start ()
+	{
+		velo = 1;
+		Animador.SetBool("no chao",true);
+		Animador.SetBool("andar",false);
+		Animador.SetBool("dor",false);
+	}
+	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+		var mmtrue = true;
+		touch[0] = GameObject.FindWithTag("besquerda");
+		touch[1] = GameObject.FindWithTag("bdireita");
+		velo = Mathf.Clamp(velo,1,9);
+		touch[0] = ((button)touchob[0].GetComponent(typeof(button))).presionadomov;
+		touch[1] = ((button)touchob[1].GetComponent(typeof(button))).presionadomov;
+		tecla[0] = ((controletest)teclaob[0].GetComponent(typeof(controletest))).butomm_a;
+		tecla[1] = ((controletest)teclaob[1].GetComponent(typeof(controletest))).butomm_d;
+		paredere();		
+		if(correndo==false)		{
+			Spassos.Play();
+		}
+		if(touch[0]==mmtrue||tecla[0]==mmtrue||touch[1]==mmtrue||tecla[1]==mmtrue)		{
+			velo+=(Time.deltaTime*15);		
+			Animador.SetBool("andar",true);		
+			correndo = true;
+		}
+		else		{
+			Animador.SetBool("andar",false);		
+			correndo = false;	
+			velo = 1;	
+		}
+		
+		if(touch[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==-1&&parado==false)		{
+			tomate.velocity = new Vector2(-velo,tomate.velocity.y);					
+		}
+		if(touch[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==1&&parado==false)		{
+			transform.localScale = new Vector3(-1,transform.localScale.y,transform.localScale.z);			
+		}
+		
+		if(touch[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==1&&parado==false)		{
+			tomate.velocity = new Vector2(velo,tomate.velocity.y);					
+		}
+		if(touch[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==-1&&parado==false)		{
+			transform.localScale = new Vector3(1,transform.localScale.y,transform.localScale.z);			
+		}
+		
+		if(tecla[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==-1&&parado==false)		{
+			tomate.velocity = new Vector2(-velo,tomate.velocity.y);					
+		}
+		if(tecla[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==1&&parado==false)		{
+			transform.localScale = new Vector3(-1,transform.localScale.y,transform.localScale.z);			
+		}
+		
+		if(tecla[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==1&&parado==false)		{
+			tomate.velocity = new Vector2(velo,tomate.velocity.y);					
+		}
+		if(tecla[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==-1&&parado==false)		{
+			transform.localScale = new Vector3(1,transform.localScale.y,transform.localScale.z);			
+		}
+		
+	}
+	
+	public virtual void paredere ()
+	{
+		raio1f = Physics2D.Raycast((Vector2)pes.position,(Vector2)pes.right,1);
+		raio1t = Physics2D.Raycast((Vector2)pes.position,(Vector2)(-pes.right),1);
+		raio2f = Physics2D.Raycast((Vector2)pes2.position,(Vector2)pes2.right,1);
+		raio2t = Physics2D.Raycast((Vector2)pes2.position,(Vector2)(-pes2.right),1);
+		raio3f = Physics2D.Raycast((Vector2)pes3.position,(Vector2)pes3.right,1);
+		raio3t = Physics2D.Raycast((Vector2)pes3.position,(Vector2)(-pes3.right),1);
+		raio4f = Physics2D.Raycast((Vector2)pes4.position,(Vector2)pes4.right,1);
+		raio4t = Physics2D.Raycast((Vector2)pes4.position,(Vector2)(-pes4.right),1);
+		
+		if(raio1f||raio2f||raio3f||raio4f==true)		{
+			parafrent = true;
+		}		else		{
+			parafrent = false;
+		}
+		if(raio1t||raio2t||raio3t||raio4t==true)		{
+			paratras = true;
+		}		else		{
+			paratras = false;
+		}
+
+		Debug.DrawRay(pes.position,Vector3.right,Color.blue);
+		Debug.DrawRay(pes2.position,Vector3.right,Color.blue);
+		Debug.DrawRay(pes.position,-Vector3.right,Color.blue);
+		Debug.DrawRay(pes4.position,Vector3.right,Color.blue);
+	}
+}

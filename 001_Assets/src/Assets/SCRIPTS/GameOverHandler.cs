@@ -1,0 +1,175 @@
+using UnityEngine .SceneManagement ;
+using System .Collections ;
+using System .Collections .Generic ;
+using UnityEngine ;
+
+
+public class GameOverHandler : MonoBehaviour
+{
+	
+	
+		public GameObject fimdejogo;
+		public GameObject morteob;
+	
+		public float distancia;
+		
+		public Transform alvo;
+		public float posicao;
+		
+    public AudioSource sommorte;
+    public GameObject posicionador;
+	
+    
+  	public GameObject banco;
+	
+    public int numerodafase;
+
+
+    public bool zerarvida;
+	
+    public int salvosamigos;
+	public int  amigosespecial;
+
+    public int sementes;
+    public int sverm;
+    public int samar;
+    public int sazul;
+
+    public bool caiu;
+    public float tempo;
+
+
+
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+			
+	posicionador = GameObject.FindWithTag("Player");
+		
+		banco = GameObject.FindWithTag ("bancodedados");
+		
+		
+
+		alvo = posicionador.transform;
+
+
+        
+    }
+
+
+
+
+    // Update is called once per frame
+    void Update()
+    {
+		
+		var bo = true;
+		
+		morteob = GameObject .FindWithTag ("Respawn");
+
+
+
+
+
+
+        if (zerarvida == bo) {
+			
+        tempo += Time.deltaTime;
+			
+			}
+			
+			
+			
+			if(!( tempo < 0.1f  )&& caiu ==false)
+			{
+			this.morte();
+
+			}
+
+
+
+
+
+			
+			
+		
+        distancia = Vector3.Distance(transform.position, alvo.position);
+
+        posicao =  posicionador .transform .position .x ;
+	transform .position  =  new Vector3 (posicao, transform.position.y  , 0 );
+
+			
+			
+				
+			if(!( distancia > 2  )&& caiu ==false)
+			
+			{
+			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvos  =  0;
+			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvoesp_  =  0;
+			((bancodedados)banco.GetComponent (typeof( bancodedados ))) .contador  =  0;
+			((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  -  sverm;
+			((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  =  ((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  -  samar;
+			((savegame)banco.GetComponent (typeof( savegame ))) .dazul  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dazul  -  sazul;
+
+				
+			sommorte.Play();
+
+				fimdejogo.SetActive(true);
+				
+				((voutaraomenuinicial)morteob.GetComponent (typeof( voutaraomenuinicial ))) .iniciarmorte  =  true;
+
+				caiu = true;
+
+			}
+			
+			
+    }
+	
+	
+	
+	
+	public virtual void  morte (  )  {
+			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvos  =  0;
+			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvoesp_  =  0;
+			((bancodedados)banco.GetComponent (typeof( bancodedados ))) .contador  =  0;
+			((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  -  sverm;
+			((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  =  ((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  -  samar;
+			((savegame)banco.GetComponent (typeof( savegame ))) .dazul  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dazul  -  sazul;
+
+			fimdejogo.SetActive(true);
+			
+			
+			sommorte.Play();
+			
+			((voutaraomenuinicial)morteob.GetComponent (typeof( voutaraomenuinicial ))) .iniciarmorte  =  true;
+
+							caiu = true;
+
+
+
+		
+		
+		
+	}
+	
+	
+	
+	
+	public virtual void voltaraomenu (  )  {
+					
+			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvos  =  0;
+			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvoesp_  =  0;
+			((bancodedados)banco.GetComponent (typeof( bancodedados ))) .contador  =  0;
+			((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  -  sverm;
+			((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  =  ((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  -  samar;
+			((savegame)banco.GetComponent (typeof( savegame ))) .dazul  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dazul  -  sazul;
+
+
+		
+		
+		
+	}
+}

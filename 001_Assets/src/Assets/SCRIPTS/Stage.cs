@@ -1,0 +1,10 @@
+using UnityEngine;
+[System.Serializable]
+public class Stage : MonoBehaviour {
+	public int fasesint;
+	
+	public void  Start (){
+	}
+	public void  Update (){
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class ativadordemusica : MonoBehaviour {
+	public int fase;
+
+	// Use this for initialization
+	public void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+	
+	}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+[System.Serializable]
+public class trofelescondido : MonoBehaviour
+{
+    public bool colidiu;
+    public GameObject cdano;
+    public GameObject sond2;
+
+    public virtual void Start()
+    {
+        cdano = (GameObject)GameObject.FindWithTag("bancodedados");
+        sond2 = (GameObject)GameObject.FindWithTag("sondecura");
+    }
+
+    public virtual void Update()
+    {
+        bool w = true;
+        if (colidiu == w)
+        {
+            ((AudioSource)sond2.GetComponent(typeof(AudioSource))).Play();
+            ((savegame)cdano.GetComponent("savegame")).dvermelho = 9;
+            ((savegame)cdano.GetComponent("savegame")).dazul = 9;
+            ((savegame)cdano.GetComponent("savegame")).damarelo = 9;
+        }
+    }
+
+    public virtual void OnTriggerEnter2D(Collider2D collision)
+    {
+        if (collision.gameObject.tag == "Player")
+            colidiu = true;
+        else
+            colidiu = false;
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class posigalinha : MonoBehaviour
+{
+    public int distancia;
+    public Transform alvo;
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {     
+        distancia = (int)Vector3.Distance(transform.position, alvo.position);
+
+        var movimentospeed = Mathf.Lerp(alvo.position.x, transform.position.x, Time.deltaTime * 57);
+        var movimenta = transform.position;
+
+        movimenta.x = movimentospeed;
+        transform.position = movimenta;
+    }
+
+}

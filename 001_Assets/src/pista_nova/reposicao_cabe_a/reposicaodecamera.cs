@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class reposicaodecamera : MonoBehaviour
+{
+    public Transform alvo;
+    public float distancia;
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (alvo.position.x >= transform.position.x)
+        {
+            var rota = 50;
+            var move = alvo.position;
+            move.y = rota;
+            alvo.position = move;
+        }
+      
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class reposicionarcubo : MonoBehaviour
+{
+    public float sumir;
+    public Vector3 aparecer;
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (transform.position.y <= sumir)
+        {
+            transform.position = aparecer;
+            var rota = 0;
+            var move = transform.rotation;
+            move.z = rota;
+            transform.rotation = move;
+        }
+    }
+}
