@@ -69,7 +69,7 @@ public class vidadagalinha : MonoBehaviour
 		
 		estagiofim = GameObject.FindWithTag("Finish");
 		
-		fasespassadas = banco.GetComponent<bancodedados>().faseatual ;
+		fasespassadas = banco.GetComponent<savegame>().faseatual ;
 		faseint = 3 ;
 		
 		danovermelho = banco.GetComponent<calculodedano>().dvermelho - 2 ;

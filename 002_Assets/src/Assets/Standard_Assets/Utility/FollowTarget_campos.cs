@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.Utility
+{
+	public partial class FollowTarget
+	{
+		public Transform target;
+
+		public Vector3 offset;
+	}
+}
