@@ -1,0 +1,33 @@
+// Each test starts from an empty scene and its own PlayerPrefs file; the engine stand-in is one for all,
+// so tests run one at a time.
+using System.IO;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Cena
+{
+	protected Cena()
+	{
+		Host.Reset();
+		Host.prefsFile = Path.GetTempFileName();
+	}
+
+	protected static T Novo<T>(string nome, float x = 0, float y = 0, string tag = "Untagged") where T : Component
+		=> Fase1.Novo(nome, tag, x, y).AddComponent<T>();
+
+	protected static GameObject Objeto(string nome, float x = 0, float y = 0, string tag = "Untagged") => Fase1.Novo(nome, tag, x, y);
+
+	protected static void Tocar(GameObject botao, bool apertado)
+	{
+		var b = botao.GetComponent<button>();
+		if (apertado) b.OnPointerDown(new PointerEventData()); else b.OnPointerUp(new PointerEventData());
+	}
+
+	protected static movertomate Mover => Fase1.tomate.GetComponent<movertomate>();
+	protected static Vector3 Posicao => Fase1.tomate.transform.position;
+	protected static float Vida => Fase1.controle.GetComponent<controledevida>().pvida;
+	protected static savegame Save => Fase1.banco.GetComponent<savegame>();
+}
