@@ -121,6 +121,7 @@ atacando = true;}
 if (distancia <=0.7f && p_touch == true && atacando == false) {
 dvermelho = vermelho - defver;
 vida = vida - dvermelho;
+dano = dvermelho;
 Animador.SetBool("apanhar",true);
 linguicaO.GetComponent<linguica>().andando2 = false; tempo2 = 0;
 atacando = true;}
