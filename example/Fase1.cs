@@ -36,6 +36,33 @@ public static class Fase1
 		return semente;
 	}
 
+	// An enemy's three life pips and its drop, which spawns a seed.
+	public static void Vidas(GameObject inimigo, out GameObject[] tresvidas, out GameObject dropar)
+	{
+		tresvidas = new GameObject[3];
+		for (int i = 0; i < 3; i++) tresvidas[i] = Novo("vida " + i, "Untagged", i * 0.3f - 0.3f, 1, inimigo.transform);
+		dropar = Novo("dropar", "Untagged", 0, 0, inimigo.transform);
+		dropar.SetActive(false);
+		dropar.AddComponent<droparsemente>().semente = Host.Prefab(Semente(0));
+	}
+
+	public static GameObject Salsicha(float x)
+	{
+		var salsichaO = Novo("salsicha", "Untagged", x, 0.8f);
+		var salsicha = salsichaO.AddComponent<salsicha>();
+		salsicha.animador = salsichaO.AddComponent<Animator>();
+		salsicha.Body = salsichaO.transform;
+		salsicha.espada = Novo("garfo", "Untagged", -0.5f, 0, salsichaO.transform).transform;
+		var dano = salsichaO.AddComponent<danonasalsicha>();
+		dano.salsichaO = salsichaO;
+		dano.Animador = salsicha.animador;
+		dano.sond = salsichaO.AddComponent<AudioSource>();
+		dano.vida = 3;
+		dano.distanciapraatacar = 1.5f;
+		Vidas(salsichaO, out dano.tresvidas, out dano.dropar);
+		return salsichaO;
+	}
+
 	public static void Montar()
 	{
 		banco = Novo("banco", "bancodedados", 0, 0);
@@ -119,22 +146,7 @@ public static class Fase1
 		serra.alvo = tomate;
 		serra.sond = serra.gameObject.AddComponent<AudioSource>();
 
-		salsichaO = Novo("salsicha", "Untagged", 35, 0.8f);
-		var salsicha = salsichaO.AddComponent<salsicha>();
-		salsicha.animador = salsichaO.AddComponent<Animator>();
-		salsicha.Body = salsichaO.transform;
-		salsicha.espada = Novo("garfo", "Untagged", -0.5f, 0, salsichaO.transform).transform;
-		var dano = salsichaO.AddComponent<danonasalsicha>();
-		dano.salsichaO = salsichaO;
-		dano.Animador = salsicha.animador;
-		dano.sond = salsichaO.AddComponent<AudioSource>();
-		dano.vida = 3;
-		dano.distanciapraatacar = 1.5f;
-		dano.tresvidas = new GameObject[3];
-		for (int i = 0; i < 3; i++) dano.tresvidas[i] = Novo("vida " + i, "Untagged", i * 0.3f - 0.3f, 1, salsichaO.transform);
-		dano.dropar = Novo("dropar", "Untagged", 0, 0, salsichaO.transform);
-		dano.dropar.SetActive(false);
-		dano.dropar.AddComponent<droparsemente>().semente = Host.Prefab(Semente(0));
+		salsichaO = Salsicha(35);
 
 		var cenoura = Novo("cenoura", "Untagged", 45, 0.8f).AddComponent<CarrotRescue>();
 		cenoura.Animador = cenoura.gameObject.AddComponent<Animator>();
