@@ -15,6 +15,7 @@ public class estagiocompleto : MonoBehaviour {
 	public void Update () {
 		bool t = true;
 		banco = GameObject.FindWithTag("bancodedados");
+		fasefinal = banco.GetComponent<amigossalvos>().fasefinal;
 		if(passou == t) {
 			banco.GetComponent<bancodedados>().contador = 0;
 			MovingTransform.Translate (0, 0, -10 * Time.deltaTime);
