@@ -128,7 +128,7 @@ public class J03_Perigos : Cena
 				return (e, 0.02f);
 			case "armadilha":
 			case "latinha":
-				var f = NaCabeca<Transform>(nome);
+				var f = NaCabeca<Animator>(nome);
 				f.tag = nome;
 				return (f, 0.02f);
 			case "serradanohorizon":
