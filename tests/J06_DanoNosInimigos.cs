@@ -41,6 +41,21 @@ public class J06_DanoNosInimigos : Cena
 		Assert.NotNull(GameObject.Find("semente(Clone)"));
 	}
 
+	[Fact]
+	public void Numero_sobe_um_segundo_desce_outro_e_vira_com_o_inimigo()
+	{
+		var inimigo = Objeto("inimigo");
+		var numero = Novo<danonatela2>("numero");
+		numero.inimigo = inimigo;
+		numero.objeto = numero.gameObject;
+		inimigo.transform.localScale = new Vector3(-1, 1, 1);
+		Host.Run(1);
+		Assert.Equal(1, numero.transform.position.y, 1);
+		Assert.Equal(-1, numero.transform.localScale.x);
+		Host.Run(1);
+		Assert.Equal(0, numero.transform.position.y, 1);
+	}
+
 	static MonoBehaviour Inimigo(string tipo)
 	{
 		var espada = GameObject.FindWithTag("espada");

@@ -84,7 +84,7 @@ public class J07_Chefe : Cena
 		Host.Run(0.6f);
 		Host.Step("p");
 		Host.Step();
-		Assert.True(vida.vida <= 0 && fim.passou);
+		Assert.True(vida.vida <= 0 && fim.passou && galinha.GetComponent<Animator>().GetBool("morrer"));
 		Assert.Equal(3, Save.faseatual);
 	}
 
