@@ -25,22 +25,20 @@ public class J07_Chefe : Cena
 		quebrar.ovos = ovo;
 		quebrar.animador = ovo.AddComponent<Animator>();
 		var ponto = Fase1.Novo("ponto", "Untagged", 0, 0, galinha.transform).transform;
+		var som = galinha.AddComponent<AudioSource>();
 		fase1 = galinha.AddComponent<galinha>();
 		fase1.ChickenBody = galinha.transform;
-		fase1.galiob = fase1.controle = galinha;
-		fase1.Egg = ovo;
-		fase1.balas = bala;
-		fase1.buraco = fase1.mira = fase1.mirareal = fase1.posi0 = fase1.posi1 = fase1.posi3 = fase1.posi5 = ponto;
-		fase1.animadorgalinha = animador;
-		fase1.sond = galinha.AddComponent<AudioSource>();
 		var fase2 = galinha.AddComponent<galinha2>();
 		fase2.galinha = galinha.transform;
-		fase2.galiob = fase2.controle = galinha;
-		fase2.Egg = ovo;
-		fase2.balas = bala;
-		fase2.buraco = fase2.mira = fase2.mirareal = fase2.posi0 = fase2.posi1 = fase2.posi3 = fase2.posi5 = ponto;
-		fase2.animadorgalinha = animador;
-		fase2.sond = fase1.sond;
+		foreach (dynamic fase in new MonoBehaviour[] { fase1, fase2 })
+		{
+			fase.galiob = fase.controle = galinha;
+			fase.Egg = ovo;
+			fase.balas = bala;
+			fase.buraco = fase.mira = fase.mirareal = fase.posi0 = fase.posi1 = fase.posi3 = fase.posi5 = ponto;
+			fase.animadorgalinha = animador;
+			fase.sond = som;
+		}
 		vida = galinha.AddComponent<vidadagalinha>();
 		vida.galinha = galinha;
 		vida.galinharg = corpo;

@@ -76,7 +76,7 @@ namespace UnityEngine
 		{
 			var source = original as GameObject ?? (original as Component).gameObject;
 			var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
-			var copy = CopyTree(source, null, map);
+			CopyTree(source, null, map);
 			foreach (var pair in map) if (pair.Value is Component k && !(k is Transform)) Remap(k, map);
 			return (T)map[original];
 		}
