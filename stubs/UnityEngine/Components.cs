@@ -47,8 +47,6 @@ namespace UnityEngine
 	{
 		internal string scene;
 		public bool allowSceneActivation { get; set; } = true;
-		public bool isDone { get; internal set; }
-		public float progress => isDone ? 1 : 0.9f;
 	}
 
 	public static class Time
@@ -77,7 +75,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-		public static void Log(object message) => Console.Error.WriteLine(message);
 	}
 
 	// Kept in the file that Host.prefsFile names (the setting PLAYERPREFS_FILE, else PlayerPrefs.txt),
@@ -102,7 +99,6 @@ namespace UnityEngine
 		}
 
 		public static int GetInt(string key, int defaultValue = 0) => Values().TryGetValue(key, out var v) ? v : defaultValue;
-		public static bool HasKey(string key) => Values().ContainsKey(key);
 		public static void SetInt(string key, int value)
 		{
 			var all = Values();

@@ -34,7 +34,6 @@ namespace UnityEngine
 		public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
 		public Vector3 normalized { get { var m = magnitude; return m > 1e-6f ? this / m : zero; } }
 		public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
-		public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 		public static Vector3 Cross(Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 		public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -138,15 +137,12 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
-		public static int Clamp(int v, int min, int max) => v < min ? min : v > max ? max : v;
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp(t, 0, 1);
 	}
 
 	public static class Random
 	{
-		static System.Random generator = new System.Random();
-		public static void InitState(int seed) => generator = new System.Random(seed);
+		static readonly System.Random generator = new System.Random();
 		public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
-		public static float Range(float min, float max) => min + (float)generator.NextDouble() * (max - min);
 	}
 }

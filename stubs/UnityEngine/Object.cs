@@ -13,7 +13,6 @@ namespace UnityEngine
 		internal readonly int id = ++counter;
 		public virtual string name { get; set; }
 
-		public int GetInstanceID() => id;
 		public static implicit operator bool(Object o) => !(o is null) && !o.destroyed;
 		public static bool operator ==(Object a, Object b)
 		{
@@ -142,7 +141,6 @@ namespace UnityEngine
 		public bool activeSelf => active;
 		public bool activeInHierarchy => active && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
 		public void SetActive(bool value) => active = value;
-		public bool CompareTag(string t) => tag == t;
 
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 		public Component AddComponent(Type type)
@@ -174,7 +172,6 @@ namespace UnityEngine
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public Component GetComponent(string type) => gameObject.GetComponent(type);
-		public bool CompareTag(string t) => gameObject.tag == t;
 		// A copy made by Instantiate gets its own collections here.
 		internal virtual void Copied() { }
 	}

@@ -41,18 +41,13 @@ namespace UnityEngine
 	public class Collision2D
 	{
 		public Collider2D collider { get; internal set; }
-		public Collider2D otherCollider { get; internal set; }
 		public GameObject gameObject => collider.gameObject;
-		public Transform transform => collider.transform;
-		public Rigidbody2D rigidbody => collider.attachedRigidbody;
 	}
 
 	public struct RaycastHit2D
 	{
 		public Collider2D collider { get; internal set; }
-		public Vector2 point { get; internal set; }
 		public float distance { get; internal set; }
-		public Transform transform => collider?.transform;
 		public static implicit operator bool(RaycastHit2D hit) => hit.collider;
 	}
 
@@ -110,8 +105,8 @@ namespace UnityEngine
 
 		static void Message(Collider2D a, Collider2D b, string message)
 		{
-			Host.Send(a.gameObject, message, new Collision2D { collider = b, otherCollider = a });
-			Host.Send(b.gameObject, message, new Collision2D { collider = a, otherCollider = b });
+			Host.Send(a.gameObject, message, new Collision2D { collider = b });
+			Host.Send(b.gameObject, message, new Collision2D { collider = a });
 		}
 
 		static bool Near(Collider2D a, Collider2D b)
@@ -155,7 +150,7 @@ namespace UnityEngine
 				float enter = 0, leave = distance;
 				if (!Slab(origin.x, dir.x, lo.x, hi.x, ref enter, ref leave) || !Slab(origin.y, dir.y, lo.y, hi.y, ref enter, ref leave)) continue;
 				if (!hit.collider || enter < hit.distance)
-					hit = new RaycastHit2D { collider = c, distance = enter, point = origin + (Vector2)(dir * enter) };
+					hit = new RaycastHit2D { collider = c, distance = enter };
 			}
 			return hit;
 		}

@@ -34,7 +34,6 @@ namespace UnityEngine.SceneManagement
 			var op = pending.Find(o => o.allowSceneActivation);
 			if (op == null) return;
 			pending.Clear();
-			op.isDone = true;
 			foreach (var g in Host.objects.ToArray())
 				if (!g.transform.root.gameObject.keptOnLoad) Object.DestroyNow(g);
 			active = new Scene { name = op.scene };

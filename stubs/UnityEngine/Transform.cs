@@ -44,9 +44,8 @@ namespace UnityEngine
 		public Vector3 up => rotation * Vector3.up;
 		public Vector3 forward => rotation * Vector3.forward;
 
-		public void SetParent(Transform p) => parent = p;
 		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-		public void Translate(Vector3 v, Space relativeTo = Space.Self) => position += relativeTo == Space.Self ? rotation * v : v;
+		public void Translate(Vector3 v) => position += rotation * v;
 		public void Rotate(float x, float y, float z, Space relativeTo = Space.Self)
 		{
 			var q = Quaternion.Euler(x, y, z);
