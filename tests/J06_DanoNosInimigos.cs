@@ -90,7 +90,6 @@ public class J06_DanoNosInimigos : Cena
 		}
 	}
 
-	// The skewer lets a key hit count twice: the key and movertomate's attack flag land in the same frame.
 	[Theory]
 	[InlineData("salsicha")]
 	[InlineData("linguica")]
@@ -115,8 +114,7 @@ public class J06_DanoNosInimigos : Cena
 				Host.Step();
 			}
 			else Host.Step(entrada);
-			var golpes = tipo == "espeto" && entrada != "fogo" ? 2 : 1;
-			Assert.Equal((entrada, 3f - dano * golpes), (entrada, Convert.ToSingle(inimigo.vida)));
+			Assert.Equal((entrada, 3f - dano), (entrada, Convert.ToSingle(inimigo.vida)));
 			Assert.Equal(dano, (int)inimigo.dano);
 		}
 	}

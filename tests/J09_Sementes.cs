@@ -81,13 +81,18 @@ public class J09_Sementes : Cena
 		Montar();
 		var item = Novo<instaceitem>("instanciador");
 		item.posicionador = Objeto("posicionador", 0, 10);
-		item.sverde = Host.Prefab(Objeto("verde", 0, 0, "sverde"));
 		item.semente = Host.Prefab(Objeto("semente", 0, 0, "semente"));
-		Fase1.Caixa(item.semente, 0.5f, 0.5f).gameObject.AddComponent<Rigidbody2D>();
-		item.sverde.AddComponent<Rigidbody2D>();
-		Fase1.Caixa(item.sverde, 0.5f, 0.5f);
-		var chao = Novo<colocadordeaudio>("chao do som", 0, 5);
-		Fase1.Caixa(chao.gameObject, 2, 1);
+		item.semente.AddComponent<sementes>();
+		item.sverde = Host.Prefab(Objeto("verde", 0, 0, "sverde"));
+		item.sverde.AddComponent<sementedopoder>();
+		foreach (var prefab in new[] { item.semente, item.sverde })
+		{
+			prefab.AddComponent<Rigidbody2D>();
+			Fase1.Caixa(prefab, 0.5f, 0.5f);
+			Fase1.Caixa(prefab, 0.5f, 0.5f, true);
+		}
+		var chao = Novo<colocadordeaudio>("chao do som", 169, 5);
+		Fase1.Caixa(chao.gameObject, 24, 1);
 		chao.son1 = chao.gameObject.AddComponent<AudioSource>();
 		chao.son2 = chao.gameObject.AddComponent<AudioSource>();
 		Host.Run(4.9f);
@@ -95,10 +100,11 @@ public class J09_Sementes : Cena
 		Host.Run(0.2f);
 		var caiu = GameObject.Find("semente(Clone)") ?? GameObject.Find("verde(Clone)");
 		Assert.NotNull(caiu);
-		Assert.InRange(item.posicionador.transform.position.x, 158, 179);
+		Assert.InRange(caiu.transform.position.x, 158, 179);
 		Host.Run(2);
-		caiu.transform.position += new Vector3(0, 5, 0);
-		Host.Step();
+		Fase1.tomate.transform.position = caiu.transform.position;
+		Host.Run(0.05f);
+		Assert.False(caiu);
 		Assert.Equal(1, caiu.tag == "semente" ? chao.son1.plays : chao.son2.plays);
 	}
 }

@@ -162,12 +162,15 @@ public class J17_Mecanismos : Cena
 		var canhao = Novo<CerealLauncher>("canhao", 101);
 		canhao.Animador = canhao.Animador2 = canhao.gameObject.AddComponent<Animator>();
 		canhao.uvavoando = Objeto("uva").AddComponent<Rigidbody2D>();
+		canhao.uvavoando.simulated = false;
 		canhao.cereal1 = Objeto("cereal1").transform;
 		canhao.cereal2 = Objeto("cereal2").transform;
 		canhao.sondcanhao = canhao.sondserial = canhao.gameObject.AddComponent<AudioSource>();
 		Host.Step();
 		Host.Step("p");
 		Assert.True(vira.caida && vira.animacao.GetBool("girar") && corpo.velocity.x > 100);
+		Assert.Equal(5.33, canhao.uvavoando.velocity.x, 2);
+		Assert.Equal(5.33, canhao.uvavoando.velocity.y, 2);
 		Host.Run(0.1f);
 		Assert.True(deitada.tampa.simulated && deitada.animador3.GetBool("tombando"));
 		Assert.True(empe.animador.GetBool("borbulhando2") && empe.espuma.localScale.x == 1);

@@ -13,7 +13,7 @@ namespace UnityEngine
 		public float gravityScale { get; set; } = 1;
 		public float drag { get; set; }
 		public bool simulated { get; set; } = true;
-		public void AddForce(Vector2 force) { if (simulated) velocity += force * Time.deltaTime / mass; }
+		public void AddForce(Vector2 force) { velocity += force * Time.deltaTime / mass; }
 	}
 
 	public class Collider2D : Behaviour
@@ -99,7 +99,7 @@ namespace UnityEngine
 				else Message(a, b, before ? "OnCollisionStay2D" : "OnCollisionEnter2D");
 			}
 			foreach (var (a, b) in touching)
-				if (!now.Contains((a, b)) && a && b && !a.isTrigger && !b.isTrigger) Message(a, b, "OnCollisionExit2D");
+				if (!now.Contains((a, b)) && !a.isTrigger && !b.isTrigger) Message(a, b, "OnCollisionExit2D");
 			touching = now;
 		}
 

@@ -98,7 +98,7 @@ public class danonoespeto : MonoBehaviour {
 			deley += Time.deltaTime;
 
 		// funçoes do teclado: vermelho
-		if (distancia <= 1.5f && pprecionado == v && deley <= 0.001f) {
+		if (distancia <= 1.5f && pprecionado == v && atacando == false) {
 			dvermelho = vermelho - defver;
 			vida -= dvermelho;
 			dano = dvermelho;
@@ -108,7 +108,7 @@ public class danonoespeto : MonoBehaviour {
 			
 		}
 		// azul
-		if (distancia <= 1.5f && iprecionado == v && deley <= 0.001f) {
+		if (distancia <= 1.5f && iprecionado == v && atacando == false) {
 			dazul = azul - defazul;
 			vida -= dazul;
 			dano = dazul;
@@ -118,7 +118,7 @@ public class danonoespeto : MonoBehaviour {
 			
 		}
 		// amarelo
-		if (distancia <= 1.5f && oprecionado == v && deley <= 0.001f) {
+		if (distancia <= 1.5f && oprecionado == v && atacando == false) {
 			damarelo = amarelo - defama;
 			vida -= damarelo;
 			dano = damarelo;
@@ -128,7 +128,7 @@ public class danonoespeto : MonoBehaviour {
 			
 		}
 		// funçoes do toque: vermelho
-		if(distancia <= 1.5f &&  p_touch== true && deley <= 0.001f) {
+		if(distancia <= 1.5f &&  p_touch== true && atacando == false) {
 			dvermelho = vermelho - defver;
 			vida -= dvermelho;
 			dano = dvermelho;
@@ -137,7 +137,7 @@ public class danonoespeto : MonoBehaviour {
 			atacando=true;
 		}
 		// azul
-		if(distancia <= 1.5f && i_touch == true && deley <= 0.001f) {
+		if(distancia <= 1.5f && i_touch == true && atacando == false) {
 			dazul = azul - defazul;
 			vida -= dazul;
 			dano = dazul;
@@ -146,7 +146,7 @@ public class danonoespeto : MonoBehaviour {
 			atacando=true;
 		}
 		// amarelo
-		if(distancia <= 1.5f && o_touch == true && deley <= 0.001f) {
+		if(distancia <= 1.5f && o_touch == true && atacando == false) {
 			damarelo = amarelo - defama;
 			vida -= damarelo;
 			dano = damarelo;

@@ -49,6 +49,7 @@ public class instaceitem : MonoBehaviour
 			
 qualitem  =  Random .Range (1, 7);
 lugarx  =  Random .Range (deonde, aonde);
+		posicionador .transform .position  =  new Vector3 (lugarx, posicionador .transform .position .y  , posicionador .transform .position .z );
 			
 		if(qualitem ==  1 )
 		{
@@ -76,7 +77,6 @@ tempo  =  0;
 		}
 		
 		
-		posicionador .transform .position  =  new Vector3 (lugarx, posicionador .transform .position .y  , posicionador .transform .position .z );
 		
 		
     }

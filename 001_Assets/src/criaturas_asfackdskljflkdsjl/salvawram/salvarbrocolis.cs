@@ -49,7 +49,7 @@ public class salvarbrocolis : MonoBehaviour
         }
 
 
-        if (distancia <= 3 && colidiu == true)
+        if (distancia <= 3 && colidiu == true && libertada == false)
         {
             Animador.SetBool("salvando broculis", true);
             Animador.SetBool("broculis livre", true);
