@@ -9,7 +9,9 @@ public class J01_Mover : Cena
 	{
 		Fase1.Montar();
 		var lateral = Fase1.tomate.GetComponent<moverlateral>();
+		Host.Run(0.5f);
 		Host.Run(1, "d");
+		Assert.Equal(1, lateral.Spassos.plays);
 		Assert.Equal(1, Fase1.tomate.transform.localScale.x);
 		Assert.InRange(lateral.velo, 9, 9.3f);
 		var x = Posicao.x;
@@ -19,6 +21,7 @@ public class J01_Mover : Cena
 		Assert.True(Posicao.x < x);
 		Host.Step();
 		Assert.Equal(1, lateral.velo);
+		Assert.False(lateral.Spassos.isPlaying);
 	}
 
 	[Fact]
@@ -85,7 +88,8 @@ public class J01_Mover : Cena
 		var mover = tomate.AddComponent<movertomate3d>();
 		mover.tomate = corpo;
 		mover.Animador = tomate.AddComponent<Animator>();
-		mover.Audio = mover.Spassos = mover.Sataque1 = mover.sondpulo = tomate.AddComponent<AudioSource>();
+		mover.Audio = tomate.AddComponent<AudioSource>();
+		mover.Spassos = mover.Sataque1 = mover.sondpulo = tomate.AddComponent<AudioSource>();
 		mover.pes = Fase1.Novo("pes", "Untagged", 0, -0.5f, tomate.transform).transform;
 		mover.horizon = Objeto("horizonte", 0, 5).transform;
 		mover.chao1 = Objeto("chao1");
@@ -111,5 +115,8 @@ public class J01_Mover : Cena
 		Assert.True(mover.pulou);
 		Host.Run(0.5f);
 		Assert.Equal(mover.posicaochao, tomate.transform.position.y, 3);
+		mover.dor = true;
+		Host.Run(0.3f);
+		Assert.Equal(1, mover.Audio.plays);
 	}
 }

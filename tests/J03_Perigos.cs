@@ -77,6 +77,7 @@ public class J03_Perigos : Cena
 		Host.Run(segundos);
 		Assert.Equal(10 - perda, Vida);
 		Assert.Equal(perda > 0 && nome != "armadilha" && nome != "latinha", Mover.dor);
+		if (perigo is facas faca) Assert.Equal(1, faca.sond.plays);
 	}
 
 	[Theory]
@@ -105,7 +106,9 @@ public class J03_Perigos : Cena
 		{
 			case "PistonTrap":
 				var a = NaCabeca<PistonTrap>(nome);
-				a.pistao = Corpo().gameObject; a.pontobaixo = Ponto(dentro ? 1 : 0); a.tomate = t; a.hpcontro = controle; a.alvo = tomate;
+				a.pistao = Corpo().gameObject; a.pontobaixo = Ponto(1); a.tomate = t; a.hpcontro = controle; a.alvo = tomate;
+				// Outside: under it once, then its bottom as low as the tomato.
+				if (!dentro) { Host.Step(); a.pontobaixo.position += new Vector3(0, -1, 0); }
 				return (a, 0.02f);
 			case "pistao":
 				var b = NaCabeca<pistao>(nome);
@@ -134,7 +137,7 @@ public class J03_Perigos : Cena
 			case "serradanohorizon":
 				var g = NaCabeca<serradanohorizon>(nome);
 				g.ponto1 = g.ponto2 = Ponto(0.91f); g.alvo = tomate; g.tomate = t; g.tomatergb = tomate.GetComponent<Rigidbody2D>();
-				return (g, 0.03f);
+				return (g, 0.3f);
 			case "FireAttack":
 				var h = Novo<FireAttack>(nome);
 				h.corte = Ponto(); h.tomat = t; h.Animador = h.gameObject.AddComponent<Animator>();

@@ -96,6 +96,7 @@ public class J05_Inimigos : Cena
 	public void Espeto_pula_no_seu_tempo_e_vira_para_o_tomate_que_ve()
 	{
 		Montar();
+		Time.timeScale = 2;
 		var espeto = Novo<moveespeto>("espeto", 90, 0.8f);
 		espeto.espetorgb = espeto.gameObject.AddComponent<Rigidbody2D>();
 		espeto.espetorgb.gravityScale = 0;
@@ -107,11 +108,13 @@ public class J05_Inimigos : Cena
 		Host.Run(2.05f);
 		Assert.True(espeto.espetorgb.velocity.x > 0 && espeto.espetorgb.velocity.y > 0);
 		Assert.Same(espeto.pulosp, espeto.GetComponent<SpriteRenderer>().sprite);
-		espeto.espetorgb.velocity = Vector2.zero;
+		espeto.espetorgb.simulated = false;
 		espeto.transform.position = new Vector3(105, 0.8f, 0);
 		Host.Run(0.2f);
 		Assert.False(espeto.naoviu);
 		Assert.Equal(-1, espeto.transform.localScale.x);
+		Host.Run(0.3f);
+		Assert.True(espeto.transform.position.x < 104);
 	}
 
 	[Fact]

@@ -84,6 +84,25 @@ public class J07_Chefe : Cena
 		Host.Step();
 		Assert.True(vida.vida <= 0 && fim.passou && galinha.GetComponent<Animator>().GetBool("morrer"));
 		Assert.Equal(3, Save.faseatual);
+		Host.Run(0.5f);
+		Assert.Equal(1, GameObject.FindWithTag("sondpassou").GetComponent<AudioSource>().plays);
+	}
+
+	[Fact]
+	public void A_30_quadros_por_segundo_a_galinha_ainda_desliza_aos_seus_pontos()
+	{
+		Montar();
+		Galinha(105);
+		Time.timeScale = 2;
+		fase1.posi1 = Objeto("volta", 120, 5).transform;
+		Host.Run(11);
+		Assert.True(galinha.transform.position.x > 110);
+		var fase2 = galinha.GetComponent<galinha2>();
+		fase2.posi0 = fase2.posi1 = Objeto("volta 2", 140, 5).transform;
+		vida.vida = 0.3f;
+		var x = galinha.transform.position.x;
+		Host.Run(1);
+		Assert.True(galinha.transform.position.x > x + 5);
 	}
 
 	[Theory]
@@ -150,17 +169,24 @@ public class J07_Chefe : Cena
 		Assert.NotNull(GameObject.Find("bala(Clone)"));
 		Host.Run(11);
 		Assert.NotNull(GameObject.Find("ovo(Clone)"));
+		Fase1.tomate.GetComponent<Rigidbody2D>().simulated = false;
+		chefe.tempochut = 0;
 		chefe.transform.position = Posicao + new Vector3(1, 0, 0);
 		var antes = Vida;
 		Host.Step();
 		Assert.Equal(antes - 1, Vida);
 		Assert.True(Mover.parado && chefe.animador.GetBool("chutar"));
+		Host.Run(0.9f);
+		Assert.Equal(antes - 1, Vida);
+		Host.Run(0.2f);
+		Assert.Equal(antes - 2, Vida);
 	}
 
 	[Fact]
 	public void Posicao_segue_o_x_do_alvo_e_a_bala_voa_e_some_em_7s()
 	{
 		Montar();
+		Time.timeScale = 2;
 		var posi = Novo<posigalinha>("posicao", 90);
 		posi.alvo = Fase1.tomate.transform;
 		var bala = Novo<balas>("bala", 90);

@@ -7,7 +7,6 @@ public class J08_Resgates : Cena
 {
 	static void Ligar(Component c, string campo, object valor) => c.GetType().GetField(campo)?.SetValue(c, valor);
 
-	// The corn's sound plays for as long as its code says, more than once.
 	[Theory]
 	[InlineData("RescueBeetroot", 2, "salvar beterraba", "beterraba livre")]
 	[InlineData("salvarcocofinal", 3, "coco libertando", "coco livre")]
@@ -43,7 +42,7 @@ public class J08_Resgates : Cena
 		Host.Step("p");
 		Host.Run(0.6f);
 		Assert.True(animador.GetBool(animacao1) && animador.GetBool(animacao2));
-		Assert.True(tipo == "salvarmilhi" ? som.plays > 1 : som.plays == 1);
+		Assert.Equal(1, som.plays);
 		Host.Step("p");
 		var salvos = tipo == "salvarmilhi" ? amigos.salvoesp_ : amigos.salvos;
 		Assert.Equal(tipo is "salvarabacaxi" or "salvarbrocolis" ? 0 : 1, salvos);

@@ -73,6 +73,7 @@ public class J09_Sementes : Cena
 		trofeu.AddComponent<trofelescondido>();
 		Host.Run(0.1f);
 		Assert.Equal((9, 9, 9), (Save.dvermelho, Save.dazul, Save.damarelo));
+		Assert.Equal(1, GameObject.FindWithTag("sondecura").GetComponent<AudioSource>().plays);
 	}
 
 	[Fact]

@@ -50,6 +50,7 @@ public class J10_J11_SalvarEFimDaFase : Cena
 		Assert.True(fim.MovingTransform.position.z < 0);
 		Host.Run(4.3f);
 		Assert.Equal("fase 1", SceneManager.GetActiveScene().name);
+		Assert.Equal(1, GameObject.Find("passagem").GetComponent<fimdafase>().sond.plays);
 		Host.Run(0.8f);
 		Assert.Equal(cena, SceneManager.GetActiveScene().name);
 	}

@@ -59,6 +59,7 @@ public class J12_J13_MapaETrofeus : Cena
 	[Fact]
 	public void Cada_botao_mostra_so_a_sua_tela_e_a_camera_desliza_ao_seu_ponto()
 	{
+		Time.timeScale = 2;
 		var mapa = Novo<selesionarfase>("mapa");
 		mapa.but = mapa.gameObject.AddComponent<AudioSource>();
 		mapa.camer = Objeto("camera").transform;
@@ -69,7 +70,7 @@ public class J12_J13_MapaETrofeus : Cena
 			typeof(selesionarfase).GetField("tela" + n).SetValue(mapa, telas[n - 1]);
 			typeof(selesionarfase).GetField("posi" + n).SetValue(mapa, pontos[n - 1].transform);
 		}
-		foreach (var n in new[] { 1, 4, 7 })
+		foreach (var n in new[] { 1, 2, 3, 4, 7 })
 		{
 			typeof(selesionarfase).GetMethod("botao" + n).Invoke(mapa, null);
 			Assert.Equal(Enumerable.Range(1, 7).Select(i => i == n), telas.Select(t => t.activeSelf));
@@ -77,7 +78,7 @@ public class J12_J13_MapaETrofeus : Cena
 			Assert.Equal(n * 10, mapa.camer.position.x, 1);
 			Assert.Equal(n, mapa.camer.position.y, 1);
 		}
-		Assert.Equal(3, mapa.but.plays);
+		Assert.Equal(5, mapa.but.plays);
 	}
 
 	[Fact]

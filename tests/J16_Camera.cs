@@ -52,9 +52,9 @@ public class J16_Camera : Cena
 			Fase1.tomate.transform.position = new Vector3(x, 0.8f, 0);
 			Host.Step();
 			Assert.Equal(camera, Camera.localPosition.x);
+			Assert.False(seguir.seguir);
 		}
 		Assert.Equal(3, Camera.position.y);
-		Assert.False(seguir.seguir);
 	}
 
 	[Fact]
@@ -83,6 +83,7 @@ public class J16_Camera : Cena
 	public void Garrafa_deitada_aproxima_a_camera_de_perto_e_solta_longe()
 	{
 		Montar();
+		Time.timeScale = 2;
 		var seguir = Fase1.tomate.AddComponent<cameraseguir>();
 		seguir.tomate = seguir.teto = Fase1.tomate.transform;
 		var garrafa = Novo<garrafadeitada>("garrafa", 102);

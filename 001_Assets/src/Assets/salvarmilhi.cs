@@ -60,6 +60,9 @@ public class salvarmilhi : MonoBehaviour {
 		if (libertada == true)
 			tempo = tempo + Time.deltaTime;
 		if (tempo > 0.5f  && tempo < 0.8f )
+		{
 			sondsalvar.Play ();
+			tempo = 0.8f;
+		}
 	}
 }

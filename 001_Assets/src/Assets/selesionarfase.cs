@@ -44,10 +44,10 @@ public class selesionarfase : MonoBehaviour {
 		{
 			
 			Vector3 pos = camer.position;
-			pos.x =  Mathf.Lerp (posi1.position.x , camer.position.x , Time.deltaTime * 50);
+			pos.x =  Mathf.Lerp (camer.position.x , posi1.position.x , Time.deltaTime * 10);
 			camer.position = pos;
 			pos = camer.position;
-			pos.y = Mathf.Lerp (posi1.position.y , camer.position.y , Time.deltaTime * 50);
+			pos.y = Mathf.Lerp (camer.position.y , posi1.position.y , Time.deltaTime * 10);
 			camer.position = pos;
 			
 		}
@@ -56,10 +56,10 @@ public class selesionarfase : MonoBehaviour {
 		{
 			
 			Vector3 pos = camer.position;
-			pos.x =  Mathf.Lerp (posi2.position.x , camer.position.x , Time.deltaTime * 50);
+			pos.x =  Mathf.Lerp (camer.position.x , posi2.position.x , Time.deltaTime * 10);
 			camer.position = pos;
 			pos = camer.position;
-			pos.y = Mathf.Lerp (posi2.position.y , camer.position.y , Time.deltaTime * 50);
+			pos.y = Mathf.Lerp (camer.position.y , posi2.position.y , Time.deltaTime * 10);
 			camer.position = pos;
 			
 		}
@@ -68,10 +68,10 @@ public class selesionarfase : MonoBehaviour {
 		{
 			
 			Vector3 pos = camer.position;
-			pos.x =  Mathf.Lerp (posi3.position.x , camer.position.x , Time.deltaTime * 50);
+			pos.x =  Mathf.Lerp (camer.position.x , posi3.position.x , Time.deltaTime * 10);
 			camer.position = pos;
 			pos = camer.position;
-			pos.y = Mathf.Lerp (posi3.position.y , camer.position.y , Time.deltaTime * 50);
+			pos.y = Mathf.Lerp (camer.position.y , posi3.position.y , Time.deltaTime * 10);
 			camer.position = pos;
 			
 		}
@@ -80,10 +80,10 @@ public class selesionarfase : MonoBehaviour {
 		{
 			
 			Vector3 pos = camer.position;
-			pos.x =  Mathf.Lerp (posi4.position.x , camer.position.x , Time.deltaTime * 50);
+			pos.x =  Mathf.Lerp (camer.position.x , posi4.position.x , Time.deltaTime * 10);
 			camer.position = pos;
 			pos = camer.position;
-			pos.y = Mathf.Lerp (posi4.position.y , camer.position.y , Time.deltaTime * 50);
+			pos.y = Mathf.Lerp (camer.position.y , posi4.position.y , Time.deltaTime * 10);
 			camer.position = pos;
 			
 		}
@@ -92,10 +92,10 @@ public class selesionarfase : MonoBehaviour {
 		{
 			
 			Vector3 pos = camer.position;
-			pos.x =  Mathf.Lerp (posi5.position.x , camer.position.x , Time.deltaTime * 50);
+			pos.x =  Mathf.Lerp (camer.position.x , posi5.position.x , Time.deltaTime * 10);
 			camer.position = pos;
 			pos = camer.position;
-			pos.y = Mathf.Lerp (posi5.position.y , camer.position.y , Time.deltaTime * 50);
+			pos.y = Mathf.Lerp (camer.position.y , posi5.position.y , Time.deltaTime * 10);
 			camer.position = pos;
 			
 		}
@@ -104,10 +104,10 @@ public class selesionarfase : MonoBehaviour {
 		{
 			
 			Vector3 pos = camer.position;
-			pos.x =  Mathf.Lerp (posi6.position.x , camer.position.x , Time.deltaTime * 50);
+			pos.x =  Mathf.Lerp (camer.position.x , posi6.position.x , Time.deltaTime * 10);
 			camer.position = pos;
 			pos = camer.position;
-			pos.y = Mathf.Lerp (posi6.position.y , camer.position.y , Time.deltaTime * 50);
+			pos.y = Mathf.Lerp (camer.position.y , posi6.position.y , Time.deltaTime * 10);
 			camer.position = pos;
 			
 		}
@@ -116,10 +116,10 @@ public class selesionarfase : MonoBehaviour {
 		{
 			
 			Vector3 pos = camer.position;
-			pos.x =  Mathf.Lerp (posi7.position.x , camer.position.x , Time.deltaTime * 50);
+			pos.x =  Mathf.Lerp (camer.position.x , posi7.position.x , Time.deltaTime * 10);
 			camer.position = pos;
 			pos = camer.position;
-			pos.y = Mathf.Lerp (posi7.position.y , camer.position.y , Time.deltaTime * 50);
+			pos.y = Mathf.Lerp (camer.position.y , posi7.position.y , Time.deltaTime * 10);
 			camer.position = pos;
 			
 		}
@@ -148,8 +148,8 @@ public class selesionarfase : MonoBehaviour {
 	public void botao2()
 	{
 		but.Play ();
-		posicao1 = true;
-		posicao2 = false;
+		posicao1 = false;
+		posicao2 = true;
 		posicao3 = false;
 		posicao4 = false;
 		posicao5 = false;
@@ -168,8 +168,8 @@ public class selesionarfase : MonoBehaviour {
 	{
 		but.Play ();
 		posicao1 = false;
-		posicao2 = true;
-		posicao3 = false;
+		posicao2 = false;
+		posicao3 = true;
 		posicao4 = false;
 		posicao5 = false;
 		posicao6 = false;

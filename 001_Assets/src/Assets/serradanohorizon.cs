@@ -11,6 +11,8 @@ public class serradanohorizon : MonoBehaviour {
 	public Transform tomate;
 	public AudioSource sond;
 	public Rigidbody2D tomatergb;
+	public bool espera;
+	public float tempoespera;
 	
 	// Use this for initialization
 	void Start () 
@@ -23,6 +25,13 @@ public class serradanohorizon : MonoBehaviour {
 	{
 		hpcontro = GameObject.FindWithTag ("GameController");
 		tempo = tempo + Time.deltaTime;
+		if (espera == true)
+			tempoespera = tempoespera + Time.deltaTime;
+		if (tempoespera >= 0.5f)
+		{
+			espera = false;
+			tempoespera = 0;
+		}
 		if (tempo <= 5)
 		{
 			float Variavel =  Mathf.Lerp (transform.position.y , ponto1.position.y , Time.deltaTime * 0.5f);
@@ -43,11 +52,12 @@ public class serradanohorizon : MonoBehaviour {
 	}
 	void  OnCollisionStay2D (Collision2D collision) 
 	{
-		if (collision.gameObject.tag == "Player")
+		if (collision.gameObject.tag == "Player" && espera == false)
 		{
 			tomatergb.AddForce (transform.up * 1900);
 			hpcontro.GetComponent<controledevida>().pvida = hpcontro.GetComponent<controledevida>().pvida -2;
 			alvo.GetComponent<movertomate>().dor = true;
+			espera = true;
 		}
 	}
 }

@@ -18,7 +18,7 @@ public class facas : MonoBehaviour {
 	public void  Update (){
 		distanciacorte = Vector3.Distance (corte.position, tomat.position);
 		tempo += Time.deltaTime;
-		if (distanciacorte <= 20 && tempo2 <= 0.5f)
+		if (distanciacorte <= 20 && tempo >= 2 && tempo2 == 0)
 			sond.Play();
 		if (tempo >= 2) {
 			Animador.SetBool("esfaquear",true);

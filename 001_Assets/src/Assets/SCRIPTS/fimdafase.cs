@@ -17,7 +17,7 @@ public class fimdafase : MonoBehaviour {
 		fasespassadas = banco.GetComponent<savegame>().faseatual;
 		distancia = Vector3.Distance (transform.position, alvo.position);
 
-		if (distancia <= 1 && passou == t)
+		if (distancia <= 1 && passou == t && colidiu == false)
 		{
 			colidiu = true;
 			sond.Play();

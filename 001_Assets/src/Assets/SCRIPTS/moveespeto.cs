@@ -185,7 +185,7 @@ public class moveespeto : MonoBehaviour
 			
 			
 			
-				var d  =  UnityEngine.Mathf .Lerp ( alvo .position .x  ,  transform .position .x  ,  UnityEngine.Time .deltaTime * 35 );
+				var d  =  UnityEngine.Mathf .Lerp ( transform .position .x  ,  alvo .position .x  ,  UnityEngine.Time .deltaTime * 25 );
 
 			
 			

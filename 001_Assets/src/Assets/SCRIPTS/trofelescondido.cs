@@ -22,6 +22,7 @@ public class trofelescondido : MonoBehaviour
             ((savegame)cdano.GetComponent("savegame")).dvermelho = 9;
             ((savegame)cdano.GetComponent("savegame")).dazul = 9;
             ((savegame)cdano.GetComponent("savegame")).damarelo = 9;
+            colidiu = false;
         }
     }
 

@@ -56,8 +56,8 @@ public class PistonTrap : MonoBehaviour
 				embaixo = confirmar;
 				return;
 			}
-			embaixo = false;
 		}
+		embaixo = false;
 	}
 
 	public virtual void OnCollisionEnter2D(Collision2D collision)

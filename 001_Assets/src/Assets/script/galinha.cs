@@ -163,11 +163,11 @@ public class galinha : MonoBehaviour
 
 	public virtual void voltar()
 	{
-		var novoX = Mathf.Lerp(this.posi1.position.x, this.ChickenBody.position.x, Time.deltaTime * 59);
+		var novoX = Mathf.Lerp(this.ChickenBody.position.x, this.posi1.position.x, Time.deltaTime);
 		var posicao = this.ChickenBody.position;
 		posicao.x = novoX;
 		this.ChickenBody.position = posicao;
-		var novoY = Mathf.Lerp(this.posi1.position.y, this.ChickenBody.position.y, Time.deltaTime * 59);
+		var novoY = Mathf.Lerp(this.ChickenBody.position.y, this.posi1.position.y, Time.deltaTime);
 		posicao = this.ChickenBody.position;
 		posicao.y = novoY;
 		this.ChickenBody.position = posicao;

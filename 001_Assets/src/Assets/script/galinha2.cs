@@ -82,11 +82,11 @@ public class galinha2 : MonoBehaviour
 			PhaseTimer = PhaseTimer + Time.deltaTime;
 			if(!(PhaseTimer >= 5) && (tiros == 0 && !(this.Fallen)))
 			{
-				var novoX = Mathf.Lerp(this.posi0.position.x, this.galinha.position.x, Time.deltaTime * this.mult);
+				var novoX = Mathf.Lerp(this.galinha.position.x, this.posi0.position.x, Time.deltaTime * (60 - this.mult));
 				var posicao = this.galinha.position;
 				posicao.x = novoX;
                 this.galinha.position = posicao;
-				var novoY = Mathf.Lerp(this.posi0.position.y, this.galinha.position.y, Time.deltaTime * this.mult);
+				var novoY = Mathf.Lerp(this.galinha.position.y, this.posi0.position.y, Time.deltaTime * (60 - this.mult));
 				posicao = this.galinha.position;
 				posicao.y = novoY;
                 this.galinha.position = posicao;
@@ -144,11 +144,11 @@ public class galinha2 : MonoBehaviour
 				}
 				galiob.GetComponent<Rigidbody2D>().simulated = false;
 				this.tiro = this.tiro + Time.deltaTime;
-				var voltaX = Mathf.Lerp(this.posi1.position.x, this.galinha.position.x, Time.deltaTime * 59);
+				var voltaX = Mathf.Lerp(this.galinha.position.x, this.posi1.position.x, Time.deltaTime);
 				var volta = this.galinha.position;
 				volta.x = voltaX;
                 this.galinha.position = volta;
-				var voltaY = Mathf.Lerp(this.posi1.position.y, this.galinha.position.y, Time.deltaTime * 59);
+				var voltaY = Mathf.Lerp(this.galinha.position.y, this.posi1.position.y, Time.deltaTime);
 				volta = this.galinha.position;
 				volta.y = voltaY;
                 this.galinha.position = volta;

@@ -50,8 +50,9 @@ public class galinhachefe : MonoBehaviour
 		distancia = Vector3.Distance(galinha.position, Egg.transform.position);
 		botarovo = botarovo + Time.deltaTime;
 		distancia = Vector3.Distance(transform.position, alvo.position);
-		if(!(distancia > 2.5f))
+		if(!(distancia > 2.5f) && chutando == false)
 		{
+			chutando = true;
 		    animador.SetBool("chutar", true);
 			if(!(alvo.localScale.x > 0))
 			{
@@ -75,6 +76,7 @@ public class galinhachefe : MonoBehaviour
 			tomate.GetComponent<movertomate>().parado = false;
 		    animador.SetBool("chutar", false);
 			tempochut = 0;
+			chutando = false;
 		}
 		tempo = tempo + Time.deltaTime;
 		if(!(tempo > 4) && vida == 5)

@@ -63,15 +63,15 @@ public class garrafadeitada : MonoBehaviour
 		}
 		if(!(this.distancia > 2.5f))
 		{
-            var novoX = Mathf.Lerp(this.ponto.position.x, mcamera.position.x, Time.deltaTime * 40);
+            var novoX = Mathf.Lerp(this.mcamera.position.x, this.ponto.position.x, Time.deltaTime * 20);
             var posicao = mcamera.position;
             posicao.x = novoX;
             this.mcamera.position = posicao;
-            var novoY = Mathf.Lerp(this.ponto.position.y, this.mcamera.position.y, Time.deltaTime * 40);
+            var novoY = Mathf.Lerp(this.mcamera.position.y, this.ponto.position.y, Time.deltaTime * 20);
             posicao = mcamera.position;
             posicao.y = novoY;
             this.mcamera.position = posicao;
-            var novoZ = Mathf.Lerp(this.ponto.position.z, this.mcamera.position.z, Time.deltaTime * 40);
+            var novoZ = Mathf.Lerp(this.mcamera.position.z, this.ponto.position.z, Time.deltaTime * 20);
             posicao = mcamera.position;
             posicao.z = novoZ;
             this.mcamera.position = posicao;

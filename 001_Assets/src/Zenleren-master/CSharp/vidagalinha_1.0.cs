@@ -32,6 +32,7 @@ public class vidadagalinha : MonoBehaviour
 	public GameObject sond;
 	
 	public GameObject estagiofim ;
+	public bool tocou ;
 	
 	public int fasespassadas;
 	public int faseint;
@@ -76,12 +77,15 @@ public class vidadagalinha : MonoBehaviour
 		danoazul = banco.GetComponent<calculodedano>().dazul - 2 ;
 		danoamarelo = banco.GetComponent<calculodedano>().damarelo - 2 ;
 		
+		if(barradevida != null) 
+		{
 		Vector3 escalabarra = barradevida.GetComponent<Transform>().localScale ;
 		escalabarra.x = vida ;
 		barradevida.GetComponent<Transform>().localScale = escalabarra ;
 		Vector3 posicaobarra = barradevida.GetComponent<Transform>().localPosition ;
 		posicaobarra.x = valor1 ;
 		barradevida.GetComponent<Transform>().localPosition = posicaobarra ;
+		}
 		
 
 		
@@ -192,7 +196,8 @@ public class vidadagalinha : MonoBehaviour
 		if(vida <= 0) 
 		{
 			caida = true ;
-			sond.GetComponent<AudioSource>().Play();
+			if(tocou == false) sond.GetComponent<AudioSource>().Play();
+			tocou = true ;
 			Vector3 escalafim = estagiofim.transform.localScale ;
 			escalafim.x = 1 ;
 			estagiofim.transform.localScale = escalafim ;

@@ -15,7 +15,7 @@ public class posigalinha : MonoBehaviour
     {     
         distancia = (int)Vector3.Distance(transform.position, alvo.position);
 
-        var movimentospeed = Mathf.Lerp(alvo.position.x, transform.position.x, Time.deltaTime * 57);
+        var movimentospeed = Mathf.Lerp(transform.position.x, alvo.position.x, Time.deltaTime * 3);
         var movimenta = transform.position;
 
         movimenta.x = movimentospeed;

@@ -59,15 +59,16 @@ public class moverlateral : MonoBehaviour
 		tecla[0] = ((controletest)teclaob[0].GetComponent(typeof(controletest))).butomm_a;
 		tecla[1] = ((controletest)teclaob[1].GetComponent(typeof(controletest))).butomm_d;
 		paredere();		
-		if(correndo==false)		{
-			Spassos.Play();
-		}
 		if(touch[0]==mmtrue||tecla[0]==mmtrue||touch[1]==mmtrue||tecla[1]==mmtrue)		{
+			if(correndo==false)		{
+				Spassos.Play();
+			}
 			velo+=(Time.deltaTime*15);		
 			Animador.SetBool("andar",true);		
 			correndo = true;
 		}
 		else		{
+			Spassos.Stop();
 			Animador.SetBool("andar",false);		
 			correndo = false;	
 			velo = 1;	

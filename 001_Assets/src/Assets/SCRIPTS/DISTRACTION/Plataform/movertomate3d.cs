@@ -78,7 +78,7 @@ public class movertomate3d : MonoBehaviour
 		velo = 5*Time.deltaTime;
 		paredere();
 		if(dor==mmtrue)		{
-			Audio.Play();
+			if(tempo==0) Audio.Play();
 			Animador.SetBool("dor",true);	
 			tempo+=Time.deltaTime;
 		}
