@@ -37,7 +37,7 @@ public class ataquegarra : MonoBehaviour {
 			braco.SetActive(false);
 			animacao.SetActive(true);
 			atacando=true;
-			sond.Play();
+			if(tempo==0) sond.Play();
 		}
 		if(tempo >=0.9f){
 			braco.SetActive(true);

@@ -28,10 +28,10 @@ public class cameraseguir : MonoBehaviour {
 	Morte=GameObject.FindWithTag("morte");
 	mcamera=cameraob.transform;
 	chao=Morte.transform;
-	dif=mod-distancia;
-	dif2=mod2-distancia;
 	distancia=Vector3.Distance(tomate.position,chao.position);
 	distancia2=Vector3.Distance(tomate.position,teto.position);
+	dif=mod-distancia;
+	dif2=mod2-distancia;
 		if(distancia >= dist1 && distancia2 >= dist2 && seguir == true){
 	mcamera.position=new Vector3(Mathf.Lerp(mcamera.position.x,transform.position.x,Time.deltaTime*5),mcamera.position.y,mcamera.position.z);
 	mcamera.position=new Vector3(mcamera.position.x,Mathf.Lerp(mcamera.position.y,transform.position.y+altura,Time.deltaTime*5),mcamera.position.z);}

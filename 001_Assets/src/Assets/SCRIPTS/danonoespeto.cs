@@ -12,6 +12,7 @@ public class danonoespeto : MonoBehaviour {
 	public float tempo;
 	public float tempo2;
 	public float tempo3;
+	public bool tocou;
 	public int vermelho;
 	public int azul;
 	public int amarelo;
@@ -169,8 +170,11 @@ public class danonoespeto : MonoBehaviour {
 			dropar.SetActive(false);
 			Destroy (gameObject);
 		}
-		if(tempo3 >= 0.01f && tempo3 <= 0.1f)
+		if(tempo3 >= 0.01f && tempo3 <= 0.1f && tocou == false)
+		{
 			sond.Play();
+			tocou = true;
+		}
 	}
 			
 }

@@ -12,6 +12,7 @@ public class danonominitikem : MonoBehaviour {
 	public float tempo;
 	public float tempo2;
 	public float tempo3;
+	public bool tocou;
 	public AudioSource sond;
 	public int vermelho;
 	public int azul;
@@ -184,8 +185,11 @@ public class danonominitikem : MonoBehaviour {
 		{
 			Destroy (gameObject);
 		}
-		if(tempo3 >= 0.01f && tempo3 <= 0.1f)
+		if(tempo3 >= 0.01f && tempo3 <= 0.1f && tocou == false)
+		{
 			sond.Play(); //audio
+			tocou = true;
+		}
 	}
 			
 }

@@ -16,7 +16,7 @@ public class trofel : MonoBehaviour
 	
 	public void Start () 
 	{
-		
+		Update();
 		if(trofelint[0] == 1) 
 		{
 			trofel0.SetActive(true);

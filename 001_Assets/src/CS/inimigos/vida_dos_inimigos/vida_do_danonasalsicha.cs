@@ -14,6 +14,7 @@ public class danonasalsicha : MonoBehaviour {
     public float tempo;
     public float tempo2;
     public float tempo3;
+    public bool tocou;
     public int vermelho;
     public int azul;
     public int damarelo;
@@ -164,7 +165,7 @@ salsichaO.GetComponent<salsicha>().andando2 = false;
 }
 
 if (tempo3 >= 0.5f){Destroy(gameObject);}
-if (tempo3 >= 0.01f && tempo3 <= 0.1f){sond.Play();}
+if (tempo3 >= 0.01f && tempo3 <= 0.1f && tocou == false){sond.Play(); tocou = true;}
 
 }
 private static void DefinirEscalaX(GameObject alvo, int x) {

@@ -81,7 +81,7 @@ public class movertomate : MonoBehaviour
 		}
 		paredere();
 		if(dor==mmtrue)		{
-			sondedor.Play();
+			if(tempo==0) sondedor.Play();
 			Animador.SetBool("dor",true);	
 			tempo+=Time.deltaTime;
 		}
