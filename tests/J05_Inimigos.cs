@@ -96,7 +96,7 @@ public class J05_Inimigos : Cena
 	public void Espeto_pula_no_seu_tempo_e_vira_para_o_tomate_que_ve()
 	{
 		Montar();
-		Time.timeScale = 2;
+		Time.timeScale = 2; // frames of 1/30 s
 		var espeto = Novo<moveespeto>("espeto", 90, 0.8f);
 		espeto.espetorgb = espeto.gameObject.AddComponent<Rigidbody2D>();
 		espeto.espetorgb.gravityScale = 0;

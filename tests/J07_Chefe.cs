@@ -93,7 +93,7 @@ public class J07_Chefe : Cena
 	{
 		Montar();
 		Galinha(105);
-		Time.timeScale = 2;
+		Time.timeScale = 2; // frames of 1/30 s
 		fase1.posi1 = Objeto("volta", 120, 5).transform;
 		Host.Run(11);
 		Assert.True(galinha.transform.position.x > 110);
@@ -186,7 +186,7 @@ public class J07_Chefe : Cena
 	public void Posicao_segue_o_x_do_alvo_e_a_bala_voa_e_some_em_7s()
 	{
 		Montar();
-		Time.timeScale = 2;
+		Time.timeScale = 2; // frames of 1/30 s
 		var posi = Novo<posigalinha>("posicao", 90);
 		posi.alvo = Fase1.tomate.transform;
 		var bala = Novo<balas>("bala", 90);

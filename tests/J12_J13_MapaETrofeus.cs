@@ -59,7 +59,7 @@ public class J12_J13_MapaETrofeus : Cena
 	[Fact]
 	public void Cada_botao_mostra_so_a_sua_tela_e_a_camera_desliza_ao_seu_ponto()
 	{
-		Time.timeScale = 2;
+		Time.timeScale = 2; // frames of 1/30 s
 		var mapa = Novo<selesionarfase>("mapa");
 		mapa.but = mapa.gameObject.AddComponent<AudioSource>();
 		mapa.camer = Objeto("camera").transform;

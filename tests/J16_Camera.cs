@@ -83,7 +83,7 @@ public class J16_Camera : Cena
 	public void Garrafa_deitada_aproxima_a_camera_de_perto_e_solta_longe()
 	{
 		Montar();
-		Time.timeScale = 2;
+		Time.timeScale = 2; // frames of 1/30 s
 		var seguir = Fase1.tomate.AddComponent<cameraseguir>();
 		seguir.tomate = seguir.teto = Fase1.tomate.transform;
 		var garrafa = Novo<garrafadeitada>("garrafa", 102);
