@@ -37,11 +37,11 @@ public class CerealLauncher : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		if(tiro1 == 1 && tempo >=0.78f){
-			cereal1.GetComponent<Transform>().localScale = new Vector3(0.7f, cereal1.GetComponent<Transform>().localScale.y,cereal1.GetComponent<Transform>().localScale.z);
+			cereal1.localScale = new Vector3(0.7f, cereal1.localScale.y,cereal1.localScale.z);
 		}
 
 		if(tiro1 == 2 && tempo >=0.78f){
-			cereal2.GetComponent<Transform>().localScale = new Vector3(1,cereal2.GetComponent<Transform>().localScale.y,cereal2.GetComponent<Transform>().localScale.z);
+			cereal2.localScale = new Vector3(1,cereal2.localScale.y,cereal2.localScale.z);
 		}
 
 		if(contartempo==true){
@@ -71,20 +71,20 @@ public class CerealLauncher : MonoBehaviour {
 			contartempo=true;
 			Animador.SetBool("atirar",true);
 			sondcanhao.Play();
-			uvavoando.GetComponent<Transform>().localScale = new Vector3(-1, uvavoando.GetComponent<Transform>().localScale.y,uvavoando.GetComponent<Transform>().localScale.z);
+			uvavoando.transform.localScale = new Vector3(-1, uvavoando.transform.localScale.y,uvavoando.transform.localScale.z);
 			uvavoando.AddForce(transform.up *320);
 			uvavoando.AddForce(transform.right * 320);
-			uvavoando.GetComponent<Rigidbody2D>().simulated=true;
+			uvavoando.simulated=true;
 			tiro1=tiro1+1;
 		}
 		if(tempo >= 0.5f){
 			Animador.SetBool("atirar",false);
 		}
 		if(tempo >= 0.8f){
-			uvavoando.GetComponent<Rigidbody2D>().simulated=false;
-			uvavoando.GetComponent<Transform>().localScale = new Vector3(0, uvavoando.GetComponent<Transform>().localScale.y,uvavoando.GetComponent<Transform>().localScale.z);
-			uvavoando.GetComponent<Transform>().position = new Vector3(88.25f,uvavoando.GetComponent<Transform>().position.y, uvavoando.GetComponent<Transform>().position.z);
-			uvavoando.GetComponent<Transform>().position = new Vector3(uvavoando.GetComponent<Transform>().position.x,-2.77f, uvavoando.GetComponent<Transform>().position.z);
+			uvavoando.simulated=false;
+			uvavoando.transform.localScale = new Vector3(0, uvavoando.transform.localScale.y,uvavoando.transform.localScale.z);
+			uvavoando.transform.position = new Vector3(88.25f,uvavoando.transform.position.y, uvavoando.transform.position.z);
+			uvavoando.transform.position = new Vector3(uvavoando.transform.position.x,-2.77f, uvavoando.transform.position.z);
 
 			contartempo=false;
 			Animador2.SetBool("rasgou",true);

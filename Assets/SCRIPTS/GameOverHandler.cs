@@ -107,19 +107,19 @@ public class GameOverHandler : MonoBehaviour
 			if(!( distancia > 2  )&& caiu ==false)
 			
 			{
-			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvos  =  0;
-			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvoesp_  =  0;
-			((bancodedados)banco.GetComponent (typeof( bancodedados ))) .contador  =  0;
-			((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  -  sverm;
-			((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  =  ((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  -  samar;
-			((savegame)banco.GetComponent (typeof( savegame ))) .dazul  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dazul  -  sazul;
+			banco.GetComponent<amigossalvos>() .salvos  =  0;
+			banco.GetComponent<amigossalvos>() .salvoesp_  =  0;
+			banco.GetComponent<bancodedados>() .contador  =  0;
+			banco.GetComponent<savegame>() .dvermelho  =  banco.GetComponent<savegame>() .dvermelho  -  sverm;
+			banco.GetComponent<savegame>() .damarelo  =  banco.GetComponent<savegame>() .damarelo  -  samar;
+			banco.GetComponent<savegame>() .dazul  =  banco.GetComponent<savegame>() .dazul  -  sazul;
 
 				
 			sommorte.Play();
 
 				fimdejogo.SetActive(true);
 				
-				((voutaraomenuinicial)morteob.GetComponent (typeof( voutaraomenuinicial ))) .iniciarmorte  =  true;
+				morteob.GetComponent<voutaraomenuinicial>() .iniciarmorte  =  true;
 
 				caiu = true;
 
@@ -132,19 +132,19 @@ public class GameOverHandler : MonoBehaviour
 	
 	
 	public virtual void  morte (  )  {
-			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvos  =  0;
-			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvoesp_  =  0;
-			((bancodedados)banco.GetComponent (typeof( bancodedados ))) .contador  =  0;
-			((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  -  sverm;
-			((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  =  ((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  -  samar;
-			((savegame)banco.GetComponent (typeof( savegame ))) .dazul  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dazul  -  sazul;
+			banco.GetComponent<amigossalvos>() .salvos  =  0;
+			banco.GetComponent<amigossalvos>() .salvoesp_  =  0;
+			banco.GetComponent<bancodedados>() .contador  =  0;
+			banco.GetComponent<savegame>() .dvermelho  =  banco.GetComponent<savegame>() .dvermelho  -  sverm;
+			banco.GetComponent<savegame>() .damarelo  =  banco.GetComponent<savegame>() .damarelo  -  samar;
+			banco.GetComponent<savegame>() .dazul  =  banco.GetComponent<savegame>() .dazul  -  sazul;
 
 			fimdejogo.SetActive(true);
 			
 			
 			sommorte.Play();
 			
-			((voutaraomenuinicial)morteob.GetComponent (typeof( voutaraomenuinicial ))) .iniciarmorte  =  true;
+			morteob.GetComponent<voutaraomenuinicial>() .iniciarmorte  =  true;
 
 							caiu = true;
 
@@ -160,12 +160,12 @@ public class GameOverHandler : MonoBehaviour
 	
 	public virtual void voltaraomenu (  )  {
 					
-			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvos  =  0;
-			((amigossalvos)banco.GetComponent (typeof( amigossalvos ))) .salvoesp_  =  0;
-			((bancodedados)banco.GetComponent (typeof( bancodedados ))) .contador  =  0;
-			((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dvermelho  -  sverm;
-			((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  =  ((savegame)banco.GetComponent (typeof( savegame ))) .damarelo  -  samar;
-			((savegame)banco.GetComponent (typeof( savegame ))) .dazul  =  ((savegame)banco.GetComponent (typeof( savegame ))) .dazul  -  sazul;
+			banco.GetComponent<amigossalvos>() .salvos  =  0;
+			banco.GetComponent<amigossalvos>() .salvoesp_  =  0;
+			banco.GetComponent<bancodedados>() .contador  =  0;
+			banco.GetComponent<savegame>() .dvermelho  =  banco.GetComponent<savegame>() .dvermelho  -  sverm;
+			banco.GetComponent<savegame>() .damarelo  =  banco.GetComponent<savegame>() .damarelo  -  samar;
+			banco.GetComponent<savegame>() .dazul  =  banco.GetComponent<savegame>() .dazul  -  sazul;
 
 
 		

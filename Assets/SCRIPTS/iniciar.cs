@@ -120,7 +120,7 @@ public class iniciar : MonoBehaviour
 
 
     public virtual void selecfase (  )  {
-((carregarselecionarfase )carregado .GetComponent (typeof( carregarselecionarfase ))).ativar  =  true;
+carregado.GetComponent<carregarselecionarfase>().ativar  =  true;
 		loading .SetActive (true);
 }
 

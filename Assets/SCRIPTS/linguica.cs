@@ -67,7 +67,7 @@ hpcomtro  =  GameObject .FindWithTag ("GameController");
 	tomateob  =  GameObject .FindWithTag ("Player");
 	tomate  =  tomateob .transform ;
 	
-	animador2  =  (Animator)tomate .GetComponent (typeof( Animator ));
+	animador2  =  tomate.GetComponent<Animator>();
 	
 	
 	altura = transform .position .y - tomate .position .y;
@@ -115,7 +115,7 @@ else
         {
                 tempo2 = 0;
             
-            	((controledevida)hpcomtro.GetComponent (typeof( controledevida ))) .pvida  =  ((controledevida)hpcomtro.GetComponent (typeof( controledevida ))) .pvida  -  1;
+            	hpcomtro.GetComponent<controledevida>() .pvida  =  hpcomtro.GetComponent<controledevida>() .pvida  -  1;
 		atacando = false;
 
         }
@@ -149,7 +149,7 @@ animador.SetBool("atacar", true);
 		  if (!( Weapon .localScale .x < 0 ) && acertou == bc)
 		{
 				
-		 ((movertomate)tomate.GetComponent (typeof( movertomate ))) .dor  =  true;
+		 tomate.GetComponent<movertomate>() .dor  =  true;
 		
 	    tomaterg.AddForce(transform.right * 100);
 			
@@ -160,7 +160,7 @@ animador.SetBool("atacar", true);
 		if (!( Weapon .localScale .x > 0 ) && acertou == bc)
 		{
 				
-		 ((movertomate)tomate.GetComponent (typeof( movertomate ))) .dor  =  true;
+		 tomate.GetComponent<movertomate>() .dor  =  true;
 		
 	    tomaterg.AddForce(-transform.right * 100);
 			
@@ -202,7 +202,7 @@ animador.SetBool("atacar", true);
 		  if (!( Weapon .localScale .x < 0 ) && acertou == bc)
 		{
 				
-		 ((movertomate)tomate.GetComponent (typeof( movertomate ))) .dor  =  true;
+		 tomate.GetComponent<movertomate>() .dor  =  true;
 		
 	    tomaterg.AddForce(transform.right * 100);
 			
@@ -213,7 +213,7 @@ animador.SetBool("atacar", true);
 		if (!( Weapon .localScale .x > 0 ) && acertou == bc)
 		{
 				
-		 ((movertomate)tomate.GetComponent (typeof( movertomate ))) .dor  =  true;
+		 tomate.GetComponent<movertomate>() .dor  =  true;
 		
 	    tomaterg.AddForce(-transform.right * 100);
 			

@@ -23,7 +23,7 @@ public class loading : MonoBehaviour
 		
 		carrega  =  GameObject .FindWithTag ("Respawn");
 			
-			((voutaraomenuinicial)carrega.GetComponent (typeof( voutaraomenuinicial ))) .carregar  =  false;
+			carrega.GetComponent<voutaraomenuinicial>() .carregar  =  false;
 			
 
 		

@@ -71,7 +71,7 @@ public class minitikem : MonoBehaviour
 	
 	
 	
-	animador2= (Animator)tomate.GetComponent (typeof( Animator ));
+	animador2= tomate.GetComponent<Animator>();
 		
 		
 		
@@ -190,8 +190,8 @@ public class minitikem : MonoBehaviour
             {
 
                 tomate.GetComponent<Rigidbody2D>().AddForce(transform.right * 500);
-                ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida = ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida - 1;
-                ((movertomate)alvo.GetComponent(typeof(movertomate))).dor = true;
+                hpcomtro.GetComponent<controledevida>().pvida = hpcomtro.GetComponent<controledevida>().pvida - 1;
+                alvo.GetComponent<movertomate>().dor = true;
 
             }
 
@@ -201,8 +201,8 @@ public class minitikem : MonoBehaviour
             {
 
                 tomate.GetComponent<Rigidbody2D>().AddForce(-transform.right * 500);
-                ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida = ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida - 1;
-                ((movertomate)alvo.GetComponent(typeof(movertomate))).dor = true;
+                hpcomtro.GetComponent<controledevida>().pvida = hpcomtro.GetComponent<controledevida>().pvida - 1;
+                alvo.GetComponent<movertomate>().dor = true;
 
             }
 

@@ -43,7 +43,7 @@ public class morteburaco : MonoBehaviour
 			{
 			
 				
-				((GameOverHandler)morreu.GetComponent (typeof( GameOverHandler ))) .zerarvida  =  true;
+				morreu.GetComponent<GameOverHandler>() .zerarvida  =  true;
 
 
 			}

@@ -67,7 +67,7 @@ public class moveespeto : MonoBehaviour
 			{
 				
 				
-				((SpriteRenderer)espetoob.GetComponent (typeof( SpriteRenderer ))) .sprite  =  pulosp;
+				espetoob.GetComponent<SpriteRenderer>() .sprite  =  pulosp;
 				
 				transform.localScale = new Vector3 (1 , transform.localScale.y , transform.localScale.z);
 				
@@ -88,7 +88,7 @@ public class moveespeto : MonoBehaviour
 			{
 				
 				
-				((SpriteRenderer)espetoob.GetComponent (typeof( SpriteRenderer ))) .sprite  =  pulosp;
+				espetoob.GetComponent<SpriteRenderer>() .sprite  =  pulosp;
 				
 				transform.localScale = new Vector3 (-1 , transform.localScale.y , transform.localScale.z);
 				espetorgb.AddForce(-transform.right * 300);
@@ -109,7 +109,7 @@ public class moveespeto : MonoBehaviour
 			{
 				
 				
-				((SpriteRenderer)espetoob.GetComponent (typeof( SpriteRenderer ))) .sprite  =  dessp;
+				espetoob.GetComponent<SpriteRenderer>() .sprite  =  dessp;
 				
 				
 				
@@ -121,7 +121,7 @@ public class moveespeto : MonoBehaviour
 			{
 				
 				
-				((SpriteRenderer)espetoob.GetComponent (typeof( SpriteRenderer ))) .sprite  =  dessp;
+				espetoob.GetComponent<SpriteRenderer>() .sprite  =  dessp;
 				tempo = 0;
 
 
@@ -236,7 +236,7 @@ transform .position  =  new Vector3 (d, transform.position.y  , transform.positi
 		
 		{
 			
-			((SpriteRenderer)espetoob.GetComponent (typeof( SpriteRenderer ))) .sprite  =  sprit1;
+			espetoob.GetComponent<SpriteRenderer>() .sprite  =  sprit1;
 						
 			
 		}
@@ -245,7 +245,7 @@ transform .position  =  new Vector3 (d, transform.position.y  , transform.positi
 		
 		{
 			
-			((SpriteRenderer)espetoob.GetComponent (typeof( SpriteRenderer ))) .sprite  =  sprit2;
+			espetoob.GetComponent<SpriteRenderer>() .sprite  =  sprit2;
 			parado = true;
 						
 			

@@ -54,10 +54,10 @@ public class moverlateral : MonoBehaviour
 		touch[0] = GameObject.FindWithTag("besquerda");
 		touch[1] = GameObject.FindWithTag("bdireita");
 		velo = Mathf.Clamp(velo,1,9);
-		touch[0] = ((button)touchob[0].GetComponent(typeof(button))).presionadomov;
-		touch[1] = ((button)touchob[1].GetComponent(typeof(button))).presionadomov;
-		tecla[0] = ((controletest)teclaob[0].GetComponent(typeof(controletest))).butomm_a;
-		tecla[1] = ((controletest)teclaob[1].GetComponent(typeof(controletest))).butomm_d;
+		touch[0] = touchob[0].GetComponent<button>().presionadomov;
+		touch[1] = touchob[1].GetComponent<button>().presionadomov;
+		tecla[0] = teclaob[0].GetComponent<controletest>().butomm_a;
+		tecla[1] = teclaob[1].GetComponent<controletest>().butomm_d;
 		paredere();		
 		if(touch[0]==mmtrue||tecla[0]==mmtrue||touch[1]==mmtrue||tecla[1]==mmtrue)		{
 			if(correndo==false)		{
@@ -106,14 +106,14 @@ public class moverlateral : MonoBehaviour
 	
 	public virtual void paredere ()
 	{
-		raio1f = Physics2D.Raycast((Vector2)pes.position,(Vector2)pes.right,1);
-		raio1t = Physics2D.Raycast((Vector2)pes.position,(Vector2)(-pes.right),1);
-		raio2f = Physics2D.Raycast((Vector2)pes2.position,(Vector2)pes2.right,1);
-		raio2t = Physics2D.Raycast((Vector2)pes2.position,(Vector2)(-pes2.right),1);
-		raio3f = Physics2D.Raycast((Vector2)pes3.position,(Vector2)pes3.right,1);
-		raio3t = Physics2D.Raycast((Vector2)pes3.position,(Vector2)(-pes3.right),1);
-		raio4f = Physics2D.Raycast((Vector2)pes4.position,(Vector2)pes4.right,1);
-		raio4t = Physics2D.Raycast((Vector2)pes4.position,(Vector2)(-pes4.right),1);
+		raio1f = Physics2D.Raycast(pes.position,pes.right,1);
+		raio1t = Physics2D.Raycast(pes.position,-pes.right,1);
+		raio2f = Physics2D.Raycast(pes2.position,pes2.right,1);
+		raio2t = Physics2D.Raycast(pes2.position,-pes2.right,1);
+		raio3f = Physics2D.Raycast(pes3.position,pes3.right,1);
+		raio3t = Physics2D.Raycast(pes3.position,-pes3.right,1);
+		raio4f = Physics2D.Raycast(pes4.position,pes4.right,1);
+		raio4t = Physics2D.Raycast(pes4.position,-pes4.right,1);
 		
 		if(raio1f||raio2f||raio3f||raio4f==true)		{
 			parafrent = true;

@@ -66,15 +66,15 @@ public class movertomate : MonoBehaviour
 	{
 		var mmtrue = true;
 		
-		touch[0] = ((button)botao[0].GetComponent(typeof(button))).presionadot;
-		touch[1] = ((button)botao[1].GetComponent(typeof(button))).presionadot;
-		touch[2] = ((button)botao[2].GetComponent(typeof(button))).presionadot;
-		touch[3] = ((button)botao[3].GetComponent(typeof(button))).presionadot;
+		touch[0] = botao[0].GetComponent<button>().presionadot;
+		touch[1] = botao[1].GetComponent<button>().presionadot;
+		touch[2] = botao[2].GetComponent<button>().presionadot;
+		touch[3] = botao[3].GetComponent<button>().presionadot;
 		
-		tecla[0] = ((controletest)teclaob[0].GetComponent(typeof(controletest))).butomm_w;
-		tecla[1] = ((controletest)teclaob[1].GetComponent(typeof(controletest))).butomm_p;
-		tecla[2] = ((controletest)teclaob[2].GetComponent(typeof(controletest))).butomm_o;
-		tecla[3] = ((controletest)teclaob[3].GetComponent(typeof(controletest))).butomm_i;
+		tecla[0] = teclaob[0].GetComponent<controletest>().butomm_w;
+		tecla[1] = teclaob[1].GetComponent<controletest>().butomm_p;
+		tecla[2] = teclaob[2].GetComponent<controletest>().butomm_o;
+		tecla[3] = teclaob[3].GetComponent<controletest>().butomm_i;
 		
 		if(correndo==mmtrue)		{	
 			transform.localScale = new Vector3(1,transform.localScale.y,transform.localScale.z);			
@@ -210,9 +210,9 @@ public class movertomate : MonoBehaviour
 	
 	public virtual bool nochao ()
 	{
-		colisao = Physics2D.Raycast((Vector2)transform.position,(Vector2)(-transform.up),1);
-		raio4f = Physics2D.Raycast((Vector2)pes4.position,(Vector2)(-pes4.up),1);
-		raio5t = Physics2D.Raycast((Vector2)pes5.position,(Vector2)(-pes5.up),1);
+		colisao = Physics2D.Raycast(transform.position,-transform.up,1);
+		raio4f = Physics2D.Raycast(pes4.position,-pes4.up,1);
+		raio5t = Physics2D.Raycast(pes5.position,-pes5.up,1);
 		if(colisao||raio4f||raio5t)		{
 			return true;
 		}
@@ -222,27 +222,27 @@ public class movertomate : MonoBehaviour
 	public virtual void OnCollisionEnter2D (Collision2D collision)
 	{
 		if(collision.gameObject.tag=="armadilha")		{
-			((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida = ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida - 1*Time.timeScale;
+			hpcomtro.GetComponent<controledevida>().pvida = hpcomtro.GetComponent<controledevida>().pvida - 1*Time.timeScale;
 			
 		}
 		if(collision.gameObject.tag=="latinha")		{
-			((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida = ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida - 1*Time.timeScale;
+			hpcomtro.GetComponent<controledevida>().pvida = hpcomtro.GetComponent<controledevida>().pvida - 1*Time.timeScale;
 			
 		}
 		if(collision.gameObject.tag=="cenario")		{
-			((Rigidbody2D)tomateninja.GetComponent(typeof(Rigidbody2D))).mass = 1.5f;
+			tomateninja.GetComponent<Rigidbody2D>().mass = 1.5f;
 			
 		}
 	}
 	
 	public virtual void paredere ()
 	{
-		raio1f = Physics2D.Raycast((Vector2)pes.position,(Vector2)pes.right,1);
-		raio1t = Physics2D.Raycast((Vector2)pes.position,(Vector2)(-pes.right),1);
-		raio2f = Physics2D.Raycast((Vector2)pes2.position,(Vector2)pes2.right,1);
-		raio2t = Physics2D.Raycast((Vector2)pes2.position,(Vector2)(-pes2.right),1);
-		raio3f = Physics2D.Raycast((Vector2)pes3.position,(Vector2)pes3.right,1);
-		raio3t = Physics2D.Raycast((Vector2)pes3.position,(Vector2)(-pes3.right),1);
+		raio1f = Physics2D.Raycast(pes.position,pes.right,1);
+		raio1t = Physics2D.Raycast(pes.position,-pes.right,1);
+		raio2f = Physics2D.Raycast(pes2.position,pes2.right,1);
+		raio2t = Physics2D.Raycast(pes2.position,-pes2.right,1);
+		raio3f = Physics2D.Raycast(pes3.position,pes3.right,1);
+		raio3t = Physics2D.Raycast(pes3.position,-pes3.right,1);
 		if(raio1f||raio2f||raio3f==true)		{
 			parafrent = true;
 		}		else		{

@@ -65,7 +65,7 @@ public class movertomate3d : MonoBehaviour
 		var mmtrue = true;
 		
 		if(pes.position.y>=horizon.position.y)		{
-			((Rigidbody2D)tomate.GetComponent(typeof(Rigidbody2D))).gravityScale= 10;
+			tomate.gravityScale= 10;
 			barreira.SetActive(false);		
 			abaixo= false;
 		}
@@ -220,15 +220,15 @@ public class movertomate3d : MonoBehaviour
 	public virtual void OnCollisionEnter2D (Collision2D collision)
 	{
 		if(collision.gameObject.tag=="armadilha")		{
-			((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida = ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida - 1*Time.timeScale;
+			hpcomtro.GetComponent<controledevida>().pvida = hpcomtro.GetComponent<controledevida>().pvida - 1*Time.timeScale;
 			
 		}
 		if(collision.gameObject.tag=="latinha")		{
-			((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida = ((controledevida)hpcomtro.GetComponent(typeof(controledevida))).pvida - 1*Time.timeScale;
+			hpcomtro.GetComponent<controledevida>().pvida = hpcomtro.GetComponent<controledevida>().pvida - 1*Time.timeScale;
 			
 		}
 		if(collision.gameObject.tag=="cenario")		{
-			((Rigidbody2D)tomateninja.GetComponent(typeof(Rigidbody2D))).mass = 1.5f;
+			tomateninja.GetComponent<Rigidbody2D>().mass = 1.5f;
 			
 		}
 		if(collision.gameObject.tag=="cubo")		{
@@ -239,8 +239,8 @@ public class movertomate3d : MonoBehaviour
 	
 	public virtual void paredere ()
 	{
-		colisao2 = Physics2D.Raycast((Vector2)pes.position,(Vector2)pes.right,1);
-		colisao3 = Physics2D.Raycast((Vector2)pes.position,(Vector2)(-pes.right),1);
+		colisao2 = Physics2D.Raycast(pes.position,pes.right,1);
+		colisao3 = Physics2D.Raycast(pes.position,-pes.right,1);
 		
 		parafrent = colisao2;
 		paratras = colisao3;

@@ -9,8 +9,8 @@ public class trofelescondido : MonoBehaviour
 
     public virtual void Start()
     {
-        cdano = (GameObject)GameObject.FindWithTag("bancodedados");
-        sond2 = (GameObject)GameObject.FindWithTag("sondecura");
+        cdano = GameObject.FindWithTag("bancodedados");
+        sond2 = GameObject.FindWithTag("sondecura");
     }
 
     public virtual void Update()
@@ -18,7 +18,7 @@ public class trofelescondido : MonoBehaviour
         bool w = true;
         if (colidiu == w)
         {
-            ((AudioSource)sond2.GetComponent(typeof(AudioSource))).Play();
+            sond2.GetComponent<AudioSource>().Play();
             ((savegame)cdano.GetComponent("savegame")).dvermelho = 9;
             ((savegame)cdano.GetComponent("savegame")).dazul = 9;
             ((savegame)cdano.GetComponent("savegame")).damarelo = 9;

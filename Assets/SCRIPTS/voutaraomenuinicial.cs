@@ -26,15 +26,15 @@ public class voutaraomenuinicial : MonoBehaviour
 
     public virtual void Start()
     {
-        banco = (GameObject)GameObject.FindWithTag("bancodedados");
+        banco = GameObject.FindWithTag("bancodedados");
     }
 
     public virtual void Update()
     {
         bool w = true;
-        qualfaseob = (GameObject)GameObject.FindWithTag("qualfase");
-        this.fimdafase = (GameObject)GameObject.FindWithTag("teladefim");
-        qualfase = ((Stage)qualfaseob.GetComponent(typeof(Stage))).fasesint;
+        qualfaseob = GameObject.FindWithTag("qualfase");
+        this.fimdafase = GameObject.FindWithTag("teladefim");
+        qualfase = qualfaseob.GetComponent<Stage>().fasesint;
         if (qualfase == 1 && !carregar)
         {
             tempo2 = 0;

@@ -96,7 +96,7 @@ public class garrafadeitada : MonoBehaviour
 		    animador.SetBool("garrafad4", true);
 		    animador2.SetBool("jato de refri", true);
 		    animador2.SetBool("sem jato", true);
-			tampa.GetComponent<Rigidbody2D>().simulated = confirmar;
+			tampa.simulated = confirmar;
 			tampa.AddForce(this.transform.right * 2000);
 		    animador3.SetBool("tombando", true);
             contador = 110;

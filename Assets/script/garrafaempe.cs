@@ -65,7 +65,7 @@ public class garrafaempe : MonoBehaviour
 			escala.x = 1;
 			this.espuma.localScale = escala;
 			this.animador.SetBool("borbulhando2", true);
-			this.tampa.GetComponent<Rigidbody2D>().simulated = confirmar;
+			this.tampa.simulated = confirmar;
 			this.tampa.AddForce(this.transform.up * 2000);
 			this.contador = 110;
 		}

@@ -156,7 +156,6 @@ namespace UnityEngine
 			foreach (var c in components) if (c is T t) return t;
 			return default;
 		}
-		public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
 		public Component GetComponent(string type) => components.Find(c => c.GetType().Name == type);
 
 		public static GameObject Find(string name) => Host.objects.Find(g => g.name == name && g.activeInHierarchy);
@@ -170,7 +169,6 @@ namespace UnityEngine
 		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public Component GetComponent(string type) => gameObject.GetComponent(type);
 		// A copy made by Instantiate gets its own collections here.
 		internal virtual void Copied() { }

@@ -21,9 +21,9 @@ if (distancia <= limite && colidiu == false)
 hpcomtro.GetComponent<controledevida>().pvida -= 1; 
 alvo.GetComponent<movertomate>().dor = true;
 colidiu = true;
-(camada.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sortingOrder = 10;
+camada.GetComponent<SpriteRenderer>().sortingOrder = 10;
 }
 if (transform.position.z <= chao.position.z){
-(camada.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sortingOrder = 10;}
+camada.GetComponent<SpriteRenderer>().sortingOrder = 10;}
 }
 }

@@ -18,8 +18,8 @@ posicaox.x = transform.position.x;
 @base.position = posicaox;
 
 if (pes.position.y >= @base.position.y){
-(tomateo.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sortingOrder = 4;}
+tomateo.GetComponent<SpriteRenderer>().sortingOrder = 4;}
 else{
-(tomateo.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sortingOrder = 10;}
+tomateo.GetComponent<SpriteRenderer>().sortingOrder = 10;}
 }
 }
