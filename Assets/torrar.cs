@@ -30,7 +30,6 @@ public class torrar : MonoBehaviour
 	
 	public void Update () 
 	{
-		bool xreal = true ;
 		distanciaresi = Vector3.Distance(resi.position, tomat.position);
 			
 		if (distanciaresi <= 1.5f) 
@@ -44,7 +43,7 @@ public class torrar : MonoBehaviour
 			}
 		}
 
-		if(caiu == xreal) 
+		if(caiu == true) 
 		{
 			tempo += Time.deltaTime ;
 		}

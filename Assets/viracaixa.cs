@@ -33,7 +33,6 @@ public class viracaixa : MonoBehaviour
 	
 	public void Update () 
 	{
-		bool x = true ;
 		
 		tomate = GameObject.FindWithTag("Player");
 		
@@ -49,13 +48,13 @@ public class viracaixa : MonoBehaviour
 		o_touch = tomate.GetComponent<movertomate>().atacraio ;
 		i_touch = tomate.GetComponent<movertomate>().atacagua ;
 		
-		if(pprecionado==x||oprecionado==x||iprecionado==x||p_touch==x||o_touch==x||i_touch==x) atacando=true ;
+		if(pprecionado==true||oprecionado==true||iprecionado==true||p_touch==true||o_touch==true||i_touch==true) atacando=true ;
 		else atacando=false ;
 		
 		
 		if(distancia <= 2.5f)
 		{
-			if(atacando == x) 
+			if(atacando == true) 
 			{
 				if(caida==false) 
 				{

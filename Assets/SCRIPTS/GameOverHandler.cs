@@ -66,7 +66,6 @@ public class GameOverHandler : MonoBehaviour
     void Update()
     {
 		
-		var bo = true;
 		
 		morteob = GameObject .FindWithTag ("Respawn");
 
@@ -75,7 +74,7 @@ public class GameOverHandler : MonoBehaviour
 
 
 
-        if (zerarvida == bo) {
+        if (zerarvida == true) {
 			
         tempo += Time.deltaTime;
 			

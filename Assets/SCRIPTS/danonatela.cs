@@ -22,30 +22,29 @@ public class danonatela : MonoBehaviour {
 
 	}
 	public void  Update (){
-		bool v = true;
 
 		//binario
-		if (salsicha == v) {
+		if (salsicha == true) {
 			vidas = inimigo.GetComponent<danonasalsicha> ().dano;
 			atacou = inimigo.GetComponent<danonasalsicha> ().atacando;
 		}
-		if (linguica == v) {
+		if (linguica == true) {
 			vidas = inimigo.GetComponent<danonalinguica> ().dano;
 			atacou = inimigo.GetComponent<danonalinguica> ().atacando;
 		}
-		if (minitickem == v) {
+		if (minitickem == true) {
 			vidas = inimigo.GetComponent<danonominitikem> ().dano;
 			atacou = inimigo.GetComponent<danonominitikem> ().atacando;
 		}
-		if (bife == v) {
+		if (bife == true) {
 			vidas = inimigo.GetComponent<danonasalsicha> ().dano;
 			atacou = inimigo.GetComponent<danonasalsicha> ().atacando;
 		}
-		if (espeto == v) {
+		if (espeto == true) {
 			vidas = inimigo.GetComponent<danonoespeto> ().dano;
 			atacou = inimigo.GetComponent<danonoespeto> ().atacando;
 		}
-		if (galinha == v) {
+		if (galinha == true) {
 			vidas = inimigo.GetComponent<vidadagalinha> ().dano;
 			atacou = inimigo.GetComponent<vidadagalinha> ().travadegolpe;
 		}
@@ -65,7 +64,7 @@ public class danonatela : MonoBehaviour {
 
 		//texto
 		texto.GetComponent<TextMesh> ().text = "" + vidas;
-		if (atacou==v) {
+		if (atacou==true) {
 			tempo2 += Time.deltaTime;
 
 

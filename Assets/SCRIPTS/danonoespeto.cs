@@ -41,7 +41,6 @@ public class danonoespeto : MonoBehaviour {
 		cdano = GameObject.FindWithTag ("bancodedados");
 	}
 	public void  Update (){
-		bool v = true;
 		// virar vidas
 		if(this.transform.localScale.x > 0) 
 		{
@@ -95,11 +94,11 @@ public class danonoespeto : MonoBehaviour {
 			atacando = false;
 		}
 		// segurar o burro
-		if (atacando == v)
+		if (atacando == true)
 			deley += Time.deltaTime;
 
 		// funçoes do teclado: vermelho
-		if (distancia <= 1.5f && pprecionado == v && atacando == false) {
+		if (distancia <= 1.5f && pprecionado == true && atacando == false) {
 			dvermelho = vermelho - defver;
 			vida -= dvermelho;
 			dano = dvermelho;
@@ -109,7 +108,7 @@ public class danonoespeto : MonoBehaviour {
 			
 		}
 		// azul
-		if (distancia <= 1.5f && iprecionado == v && atacando == false) {
+		if (distancia <= 1.5f && iprecionado == true && atacando == false) {
 			dazul = azul - defazul;
 			vida -= dazul;
 			dano = dazul;
@@ -119,7 +118,7 @@ public class danonoespeto : MonoBehaviour {
 			
 		}
 		// amarelo
-		if (distancia <= 1.5f && oprecionado == v && atacando == false) {
+		if (distancia <= 1.5f && oprecionado == true && atacando == false) {
 			damarelo = amarelo - defama;
 			vida -= damarelo;
 			dano = damarelo;

@@ -43,7 +43,6 @@ public class danonominitikem : MonoBehaviour {
 		Animador2 = tomate.GetComponent<Animator> ();
 	}
 	public void  Update (){
-		bool v = true;
 		// virar vidas
 		if(this.transform.localScale.x > 0) 
 		{
@@ -103,11 +102,11 @@ public class danonominitikem : MonoBehaviour {
 			minitikemO.GetComponent<minitikem> ().andando2 = true;
 		}
 		// segurar o burro
-		if (atacando == v)
+		if (atacando == true)
 			deley += Time.deltaTime;
 
 		// funçoes do teclado: vermelho
-		if (distancia <= 1 && pprecionado== v && atacando == false) {
+		if (distancia <= 1 && pprecionado== true && atacando == false) {
 			dvermelho = vermelho - defver;
 			vida -= dvermelho;
 			dano = dvermelho;
@@ -118,7 +117,7 @@ public class danonominitikem : MonoBehaviour {
 
 		}
 		// azul
-		if (distancia <= 1 && iprecionado == v && atacando == false) {
+		if (distancia <= 1 && iprecionado == true && atacando == false) {
 			dazul = azul - defazul;
 			vida -= dazul;
 			dano = dazul;
@@ -129,7 +128,7 @@ public class danonominitikem : MonoBehaviour {
 
 		}
 		// amarelo
-		if (distancia <= 1 && oprecionado== v && atacando == false) {
+		if (distancia <= 1 && oprecionado== true && atacando == false) {
 			damarelo = amarelo - defama;
 			vida -= damarelo;
 			dano = damarelo;
@@ -140,7 +139,7 @@ public class danonominitikem : MonoBehaviour {
 			
 		}
 		// funçoes do toque: vermelho
-		if(distancia <= 1 && p_touch== v && atacando == false) {
+		if(distancia <= 1 && p_touch== true && atacando == false) {
 			dvermelho = vermelho - defver;
 			vida -= dvermelho;
 			dano = dvermelho;
@@ -150,7 +149,7 @@ public class danonominitikem : MonoBehaviour {
 			atacando=true;
 		}
 		// azul
-		if(distancia <= 1 && i_touch == v && atacando == false) {
+		if(distancia <= 1 && i_touch == true && atacando == false) {
 			dazul = azul - defazul;
 			vida -= dazul;
 			dano = dazul;
@@ -160,7 +159,7 @@ public class danonominitikem : MonoBehaviour {
 			atacando=true;
 		}
 		// amarelo
-		if(distancia <= 1 && o_touch == v && atacando == false) {
+		if(distancia <= 1 && o_touch == true && atacando == false) {
 			damarelo = amarelo - defama;
 			vida -= damarelo;
 			dano = damarelo;

@@ -13,10 +13,9 @@ public class estagiocompleto : MonoBehaviour {
 	public void  Start (){
 	}
 	public void Update () {
-		bool t = true;
 		banco = GameObject.FindWithTag("bancodedados");
 		fasefinal = banco.GetComponent<amigossalvos>().fasefinal;
-		if(passou == t) {
+		if(passou == true) {
 			banco.GetComponent<bancodedados>().contador = 0;
 			MovingTransform.Translate (0, 0, -10 * Time.deltaTime);
 			var tam = MovingTransform.localScale;
@@ -32,7 +31,7 @@ public class estagiocompleto : MonoBehaviour {
 			tempo = 0;
 		}
 
-		if (tempo > 5 && fasefinal == t && carregou == false) {
+		if (tempo > 5 && fasefinal == true && carregou == false) {
 			SceneManager.LoadScene ("chefe final");
 			carregando.SetActive(true);
 			tempo = 0;

@@ -12,12 +12,11 @@ public class fimdafase : MonoBehaviour {
 	public void  Start (){
 	}
 	public void  Update (){
-		bool t = true;
 		banco = GameObject.FindWithTag("bancodedados");
 		fasespassadas = banco.GetComponent<savegame>().faseatual;
 		distancia = Vector3.Distance (transform.position, alvo.position);
 
-		if (distancia <= 1 && passou == t && colidiu == false)
+		if (distancia <= 1 && passou == true && colidiu == false)
 		{
 			colidiu = true;
 			sond.Play();

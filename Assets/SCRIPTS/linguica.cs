@@ -59,7 +59,6 @@ public class linguica : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-var  bc = true;
 	
 	
 hpcomtro  =  GameObject .FindWithTag ("GameController");	
@@ -105,13 +104,13 @@ else
 }
 		
 		
-        if(atacando == bc)
+        if(atacando == true)
         {
         tempo2 += Time.deltaTime;
         }
 
 
-        if(tempo2 >= 0.4f && acertou == bc)
+        if(tempo2 >= 0.4f && acertou == true)
         {
                 tempo2 = 0;
             
@@ -125,10 +124,10 @@ else
 
 
 
-        if (distancia <= 6 && andando2 == bc && tempo3 <= 0.5f)
+        if (distancia <= 6 && andando2 == true && tempo3 <= 0.5f)
         {
 	
-                 if(pratraz == bc)
+                 if(pratraz == true)
                 {
 		if (!( tomate .position .x >= transform .position .x ) && !( altura <= -1 ) && !( altura >= 1 ))
         {
@@ -146,7 +145,7 @@ animador.SetBool("atacar", true);
 		  atacando = true;	   
 		  test = 1 ;
 
-		  if (!( Weapon .localScale .x < 0 ) && acertou == bc)
+		  if (!( Weapon .localScale .x < 0 ) && acertou == true)
 		{
 				
 		 tomate.GetComponent<movertomate>() .dor  =  true;
@@ -157,7 +156,7 @@ animador.SetBool("atacar", true);
 		}
 		
 		
-		if (!( Weapon .localScale .x > 0 ) && acertou == bc)
+		if (!( Weapon .localScale .x > 0 ) && acertou == true)
 		{
 				
 		 tomate.GetComponent<movertomate>() .dor  =  true;
@@ -181,7 +180,7 @@ animador.SetBool("atacar", true);
 	
 	
 	
-         if (prafrent == bc)
+         if (prafrent == true)
         {
 		if (!( tomate .position .x <= transform .position .x ) && !( altura <= -1 ) && !( altura >= 1 ))
         {
@@ -199,7 +198,7 @@ animador.SetBool("atacar", true);
 		  atacando = true;	   
 		  test = 1 ;
 
-		  if (!( Weapon .localScale .x < 0 ) && acertou == bc)
+		  if (!( Weapon .localScale .x < 0 ) && acertou == true)
 		{
 				
 		 tomate.GetComponent<movertomate>() .dor  =  true;
@@ -210,7 +209,7 @@ animador.SetBool("atacar", true);
 		}
 		
 		
-		if (!( Weapon .localScale .x > 0 ) && acertou == bc)
+		if (!( Weapon .localScale .x > 0 ) && acertou == true)
 		{
 				
 		 tomate.GetComponent<movertomate>() .dor  =  true;
@@ -281,7 +280,7 @@ animador.SetBool("atacar", true);
 		
 		
 		
-		if (!( tempoandar >= 2.5f ) && andando == bc && andando2  == bc)
+		if (!( tempoandar >= 2.5f ) && andando == true && andando2  == true)
 		{
 			
 			animador.SetBool("parado", false);
@@ -299,7 +298,7 @@ animador.SetBool("atacar", true);
 		
 		
 		
-		if (!( tempoandar <= 4 ) && !( tempoandar >= 6 ) && andando == bc && andando2  ==  true)
+		if (!( tempoandar <= 4 ) && !( tempoandar >= 6 ) && andando == true && andando2  ==  true)
 		
 		
 		{

@@ -60,7 +60,6 @@ public class minitikem : MonoBehaviour
     void Update()
     {
 		
-        var bo = true;
 	
 	alvo = GameObject.FindWithTag("Player");
 	
@@ -92,7 +91,7 @@ public class minitikem : MonoBehaviour
         }
 
 
-        if (atacando == bo)
+        if (atacando == true)
         {
             tempo3 = tempo3 + Time.deltaTime;
 
@@ -118,7 +117,7 @@ public class minitikem : MonoBehaviour
 
 
 
-        if(!( distancia > 6 ) && andando2 == bo)
+        if(!( distancia > 6 ) && andando2 == true)
         {
 
 
@@ -144,7 +143,7 @@ public class minitikem : MonoBehaviour
 
 
 
-		if (!( alvo .transform .position .x > espada .transform .position .x ) && seguindo == bo)
+		if (!( alvo .transform .position .x > espada .transform .position .x ) && seguindo == true)
 		{
 			
 			
@@ -159,7 +158,7 @@ public class minitikem : MonoBehaviour
 		}
 		
 		
-		if (!( alvo .transform .position .x < espada .transform .position .x ) && seguindo == bo)
+		if (!( alvo .transform .position .x < espada .transform .position .x ) && seguindo == true)
 		{
 			
 
@@ -175,7 +174,7 @@ public class minitikem : MonoBehaviour
 
 
 
-        if(!( distancia > 1) && !( tempo3 > 0.01f ) && andando2 == bo )
+        if(!( distancia > 1) && !( tempo3 > 0.01f ) && andando2 == true )
         {
 
             sond.Play();
@@ -240,7 +239,7 @@ public class minitikem : MonoBehaviour
 		
 		
 		
-		if (!( tempo >= 2.5f ) && andando == bo && andando2 == bo && !seguindo)
+		if (!( tempo >= 2.5f ) && andando == true && andando2 == true && !seguindo)
 		{
 			
 			
@@ -253,7 +252,7 @@ public class minitikem : MonoBehaviour
 		}
 		
 		
-		if (!( tempo <= 2.5f ) && andando == bo && andando2 == bo && !seguindo)
+		if (!( tempo <= 2.5f ) && andando == true && andando2 == true && !seguindo)
 
 
 		

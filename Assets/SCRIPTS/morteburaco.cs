@@ -27,11 +27,10 @@ public class morteburaco : MonoBehaviour
     void Update()
     {
 		
-		var bo = true;
 		
 		
 		
-        if (caiu == bo) {
+        if (caiu == true) {
 			
         tempo += Time.deltaTime;
 			

@@ -45,13 +45,12 @@ public class moveespeto : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-		var by = true;
 		
 		
 		distancia = Vector2.Distance (esp.position, alvo.position);
 		
 		
-		if(naoviu == by && parado == false)
+		if(naoviu == true && parado == false)
 
 
 
@@ -267,7 +266,7 @@ transform .position  =  new Vector3 (d, transform.position.y  , transform.positi
 		
 		
 		
-	if(parado == by)
+	if(parado == true)
 	{
 			
 		tempo4 += Time.deltaTime;

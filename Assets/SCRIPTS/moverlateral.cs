@@ -50,7 +50,6 @@ public class moverlateral : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		var mmtrue = true;
 		touch[0] = GameObject.FindWithTag("besquerda");
 		touch[1] = GameObject.FindWithTag("bdireita");
 		velo = Mathf.Clamp(velo,1,9);
@@ -59,7 +58,7 @@ public class moverlateral : MonoBehaviour
 		tecla[0] = teclaob[0].GetComponent<controletest>().butomm_a;
 		tecla[1] = teclaob[1].GetComponent<controletest>().butomm_d;
 		paredere();		
-		if(touch[0]==mmtrue||tecla[0]==mmtrue||touch[1]==mmtrue||tecla[1]==mmtrue)		{
+		if(touch[0]==true||tecla[0]==true||touch[1]==true||tecla[1]==true)		{
 			if(correndo==false)		{
 				Spassos.Play();
 			}
@@ -74,31 +73,31 @@ public class moverlateral : MonoBehaviour
 			velo = 1;	
 		}
 		
-		if(touch[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==-1&&parado==false)		{
+		if(touch[0]==true&&correndo==true&&paratras==false)		if(transform.localScale.x==-1&&parado==false)		{
 			tomate.velocity = new Vector2(-velo,tomate.velocity.y);					
 		}
-		if(touch[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==1&&parado==false)		{
+		if(touch[0]==true&&correndo==true&&paratras==false)		if(transform.localScale.x==1&&parado==false)		{
 			transform.localScale = new Vector3(-1,transform.localScale.y,transform.localScale.z);			
 		}
 		
-		if(touch[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==1&&parado==false)		{
+		if(touch[1]==true&&correndo==true&&parafrent==false)		if(transform.localScale.x==1&&parado==false)		{
 			tomate.velocity = new Vector2(velo,tomate.velocity.y);					
 		}
-		if(touch[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==-1&&parado==false)		{
+		if(touch[1]==true&&correndo==true&&parafrent==false)		if(transform.localScale.x==-1&&parado==false)		{
 			transform.localScale = new Vector3(1,transform.localScale.y,transform.localScale.z);			
 		}
 		
-		if(tecla[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==-1&&parado==false)		{
+		if(tecla[0]==true&&correndo==true&&paratras==false)		if(transform.localScale.x==-1&&parado==false)		{
 			tomate.velocity = new Vector2(-velo,tomate.velocity.y);					
 		}
-		if(tecla[0]==mmtrue&&correndo==mmtrue&&paratras==false)		if(transform.localScale.x==1&&parado==false)		{
+		if(tecla[0]==true&&correndo==true&&paratras==false)		if(transform.localScale.x==1&&parado==false)		{
 			transform.localScale = new Vector3(-1,transform.localScale.y,transform.localScale.z);			
 		}
 		
-		if(tecla[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==1&&parado==false)		{
+		if(tecla[1]==true&&correndo==true&&parafrent==false)		if(transform.localScale.x==1&&parado==false)		{
 			tomate.velocity = new Vector2(velo,tomate.velocity.y);					
 		}
-		if(tecla[1]==mmtrue&&correndo==mmtrue&&parafrent==false)		if(transform.localScale.x==-1&&parado==false)		{
+		if(tecla[1]==true&&correndo==true&&parafrent==false)		if(transform.localScale.x==-1&&parado==false)		{
 			transform.localScale = new Vector3(1,transform.localScale.y,transform.localScale.z);			
 		}
 		

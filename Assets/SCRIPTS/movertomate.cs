@@ -64,7 +64,6 @@ public class movertomate : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		var mmtrue = true;
 		
 		touch[0] = botao[0].GetComponent<button>().presionadot;
 		touch[1] = botao[1].GetComponent<button>().presionadot;
@@ -76,11 +75,11 @@ public class movertomate : MonoBehaviour
 		tecla[2] = teclaob[2].GetComponent<controletest>().butomm_o;
 		tecla[3] = teclaob[3].GetComponent<controletest>().butomm_i;
 		
-		if(correndo==mmtrue)		{	
+		if(correndo==true)		{	
 			transform.localScale = new Vector3(1,transform.localScale.y,transform.localScale.z);			
 		}
 		paredere();
-		if(dor==mmtrue)		{
+		if(dor==true)		{
 			if(tempo==0) sondedor.Play();
 			Animador.SetBool("dor",true);	
 			tempo+=Time.deltaTime;
@@ -91,21 +90,21 @@ public class movertomate : MonoBehaviour
 			tempo = 0;	
 		}
 		colisaotest = nochao();
-		if(touch[0]==mmtrue&&colisaotest==mmtrue&&parado==false)		{
+		if(touch[0]==true&&colisaotest==true&&parado==false)		{
 			colisaotest = false;
 			tomate.AddForce((transform.up*3000));
 			sondpulo.Play();
 			Animador.SetBool("pular",true);
 			Animador.SetBool("no chao",false);
 		}	
-		if(tecla[0]==mmtrue&&colisaotest==mmtrue&&parado==false)		{
+		if(tecla[0]==true&&colisaotest==true&&parado==false)		{
 					
 			tomate.AddForce((transform.up*3000));
 			sondpulo.Play();
 			Animador.SetBool("pular",true);
 			Animador.SetBool("no chao",false);
 		}	
-		if(colisaotest==mmtrue)		{
+		if(colisaotest==true)		{
 			Animador.SetBool("no chao",true);
 			Animador.SetBool("pular",false);
 		}
@@ -132,7 +131,7 @@ public class movertomate : MonoBehaviour
 			deley2 = 0;
 			deley3 = 0;
 		}
-		if(atacfogo==mmtrue||atacagua==mmtrue||atacraio==mmtrue)		{
+		if(atacfogo==true||atacagua==true||atacraio==true)		{
 			deley+=Time.deltaTime;
 			deley2+=Time.deltaTime;
 			deley3+=Time.deltaTime;
@@ -159,38 +158,38 @@ public class movertomate : MonoBehaviour
 			atacagua = false;
 		}
 		
-		if(tecla[3]==mmtrue&&dor==false&&deley3<=0.3f)		if(atacagua==false)		{
+		if(tecla[3]==true&&dor==false&&deley3<=0.3f)		if(atacagua==false)		{
 			Animador.SetBool("atacar 3", true);
 			ataque3.Play();
 			atacando = true;
 			atacagua = true;
 		}
-		if(tecla[2]==mmtrue&&dor==false&&deley2<=0.3f)		if(atacraio==false)		{
+		if(tecla[2]==true&&dor==false&&deley2<=0.3f)		if(atacraio==false)		{
 			Animador.SetBool("atacar 2", true);
 			ataque2.Play();
 			atacando = true;
 			atacraio = true;
 		}		
-		if(tecla[1]==mmtrue&&dor==false&&deley<=0.3f)		if(atacfogo==false)		{
+		if(tecla[1]==true&&dor==false&&deley<=0.3f)		if(atacfogo==false)		{
 			Animador.SetBool("atacar", true);
 			Sataque1.Play();
 			atacando = true;
 			atacfogo = true;
 		}
 		
-		if(touch[3]==mmtrue&&dor==false&&deley3<=0.3f)		if(atacagua==false)		{
+		if(touch[3]==true&&dor==false&&deley3<=0.3f)		if(atacagua==false)		{
 			Animador.SetBool("atacar 3", true);
 			ataque3.Play();
 			atacando = true;
 			atacagua = true;
 		}
-		if(touch[2]==mmtrue&&dor==false&&deley2<=0.3f)		if(atacraio==false)		{
+		if(touch[2]==true&&dor==false&&deley2<=0.3f)		if(atacraio==false)		{
 			Animador.SetBool("atacar 2", true);
 			ataque2.Play();
 			atacando = true;
 			atacraio = true;
 		}		
-		if(touch[1]==mmtrue&&dor==false&&deley<=0.3f)		if(atacfogo==false)		{
+		if(touch[1]==true&&dor==false&&deley<=0.3f)		if(atacfogo==false)		{
 			Animador.SetBool("atacar", true);
 			Sataque1.Play();
 			atacando = true;

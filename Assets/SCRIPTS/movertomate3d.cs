@@ -62,7 +62,6 @@ public class movertomate3d : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		var mmtrue = true;
 		
 		if(pes.position.y>=horizon.position.y)		{
 			tomate.gravityScale= 10;
@@ -77,7 +76,7 @@ public class movertomate3d : MonoBehaviour
 
 		velo = 5*Time.deltaTime;
 		paredere();
-		if(dor==mmtrue)		{
+		if(dor==true)		{
 			if(tempo==0) Audio.Play();
 			Animador.SetBool("dor",true);	
 			tempo+=Time.deltaTime;
@@ -100,20 +99,20 @@ public class movertomate3d : MonoBehaviour
 		 dsonf = Input.GetKeyUp("d");
 		 subir = Input.GetKey("up");
 		 descer = Input.GetKey("down");
-		if(ason==mmtrue||dson==mmtrue)		{
+		if(ason==true||dson==true)		{
 			Spassos.Play();
 		}		
-		if(asonf==mmtrue||dsonf==mmtrue)		{
+		if(asonf==true||dsonf==true)		{
 			Spassos.Stop();
 		}
 		if(deley>=0.5f)		{
 			deley = 0;
 			atacando = false;
 		}
-		if(atacando==mmtrue)		{
+		if(atacando==true)		{
 			deley+=Time.deltaTime;
 		}
-		if(iprecionado==mmtrue&&dor==false&&deley<=0.2f)		{
+		if(iprecionado==true&&dor==false&&deley<=0.2f)		{
 			if(transform.localScale.x>0)			{
 				tomate.AddForce((transform.right*100));
 			}
@@ -126,14 +125,14 @@ public class movertomate3d : MonoBehaviour
 		else		{
 			Animador.SetBool("atacar 3", false);
 		}
-		if(oprecionado==mmtrue&&dor==false&&deley<=0.2f)		{
+		if(oprecionado==true&&dor==false&&deley<=0.2f)		{
 			Animador.SetBool("atacar 2", true);
 			atacando = true;
 		}		
 		else		{
 			Animador.SetBool("atacar 2", false);
 		}
-		if(pprecionado==mmtrue&&dor==false&&deley<=0.2f)		{
+		if(pprecionado==true&&dor==false&&deley<=0.2f)		{
 			Animador.SetBool("atacar", true);
 			Sataque1.Play();
 			atacando = true;
@@ -155,13 +154,13 @@ public class movertomate3d : MonoBehaviour
 			chao2.SetActive(true);
 			chao3.SetActive(true);
 		}
-		if(subir==mmtrue&&parado==false&&abaixo==mmtrue)		{
+		if(subir==true&&parado==false&&abaixo==true)		{
 			Animador.SetBool("andar",true);				
 			tomate.velocity = new Vector2(tomate.velocity.x,10);	
 			tomate.velocity = new Vector2(-2,tomate.velocity.y);		
 			
 		}
-		if(descer==mmtrue&&parado==false&&abaixo==mmtrue)		{
+		if(descer==true&&parado==false&&abaixo==true)		{
 			Animador.SetBool("andar",true);					
 			tomate.velocity = new Vector2(tomate.velocity.x,-10);					
 			tomate.velocity = new Vector2(3,tomate.velocity.y);					
@@ -169,21 +168,21 @@ public class movertomate3d : MonoBehaviour
 		if(dprecionado==false&&aprecionado==false&&subir==false&&descer==false)		{
 			Animador.SetBool("andar",false);		
 		}
-		if(dprecionado==mmtrue)		{	
+		if(dprecionado==true)		{	
 			transform.localScale = new Vector3(1,transform.localScale.y,transform.localScale.z);			
 		}
-		if(aprecionado==mmtrue)		{	
+		if(aprecionado==true)		{	
 			transform.localScale = new Vector3(-1,transform.localScale.y,transform.localScale.z);			
 		}
-		if(dprecionado==mmtrue&&parado==false&&parafrent==false)		{
+		if(dprecionado==true&&parado==false&&parafrent==false)		{
 			Animador.SetBool("andar",true);			
 			tomate.velocity = new Vector2(8,tomate.velocity.y);			
 		}
-		if(aprecionado==mmtrue&&parado==false&&paratras==false)		{
+		if(aprecionado==true&&parado==false&&paratras==false)		{
 			Animador.SetBool("andar",true);			
 			tomate.velocity = new Vector2(-8,tomate.velocity.y);			
 		}
-		if(wprecionado==mmtrue&&parado==false&&pulou==false)		{
+		if(wprecionado==true&&parado==false&&pulou==false)		{
 			posicaochao = transform.position.y;
 			
 			tomate.AddForce((transform.up*1000));
@@ -200,10 +199,10 @@ public class movertomate3d : MonoBehaviour
 		if(transform.position.y<=horizon.position.y)		{
 			barreira.SetActive(true);
 		}
-		if(pulou==mmtrue)		{			
+		if(pulou==true)		{			
 			cancelarpulo+=Time.deltaTime;
 		}			
-		if(transform.position.y<posicaochao&&pulou==mmtrue&&abaixo==mmtrue)		{
+		if(transform.position.y<posicaochao&&pulou==true&&abaixo==true)		{
 			transform.position = new Vector3(transform.position.x,posicaochao,transform.position.z);
 			barreira.SetActive(true);
 			Animador.SetBool("pular",false);

@@ -15,8 +15,7 @@ public class trofelescondido : MonoBehaviour
 
     public virtual void Update()
     {
-        bool w = true;
-        if (colidiu == w)
+        if (colidiu == true)
         {
             sond2.GetComponent<AudioSource>().Play();
             ((savegame)cdano.GetComponent("savegame")).dvermelho = 9;

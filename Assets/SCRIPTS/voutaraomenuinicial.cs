@@ -31,7 +31,6 @@ public class voutaraomenuinicial : MonoBehaviour
 
     public virtual void Update()
     {
-        bool w = true;
         qualfaseob = GameObject.FindWithTag("qualfase");
         this.fimdafase = GameObject.FindWithTag("teladefim");
         qualfase = qualfaseob.GetComponent<Stage>().fasesint;
@@ -98,7 +97,7 @@ public class voutaraomenuinicial : MonoBehaviour
             fase71.allowSceneActivation = false;
             carregar = true;
         }
-        if (iniciarmorte == w)
+        if (iniciarmorte == true)
         {
             tempo += Time.deltaTime;
             tempo2 += Time.deltaTime;

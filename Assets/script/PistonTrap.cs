@@ -28,9 +28,8 @@ public class PistonTrap : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var confirmar = true;
 		tempo = tempo + Time.deltaTime;
-		if(espera == confirmar)
+		if(espera == true)
 		{
 			tempo2 = tempo2 + Time.deltaTime;
 		}
@@ -47,13 +46,13 @@ public class PistonTrap : MonoBehaviour
 		{
 			this.pistao.GetComponent<Rigidbody2D>().simulated = true;
 			tempo = 0;
-			espera = confirmar;
+			espera = true;
 		}
 		if(!(pontobaixo.position.y < tomate.position.y + 0.5f))
 		{
 			if(!(pontobaixo.position.x > tomate.position.x + 0.8f) && !(pontobaixo.position.x < tomate.position.x - 0.8f))
 			{
-				embaixo = confirmar;
+				embaixo = true;
 				return;
 			}
 		}
@@ -62,8 +61,7 @@ public class PistonTrap : MonoBehaviour
 
 	public virtual void OnCollisionEnter2D(Collision2D collision)
 	{
-		var confirmar = true;
-		if(collision.gameObject.tag == "Player" && embaixo == confirmar)
+		if(collision.gameObject.tag == "Player" && embaixo == true)
 		{
 			hpcontro.GetComponent<controledevida>().pvida = hpcontro.GetComponent<controledevida>().pvida - 5 * Time.timeScale;
 			alvo.GetComponent<movertomate>().dor = true;

@@ -65,7 +65,6 @@ public class galinha : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var confirmar = true;
 		var angulo = mira.rotation.eulerAngles.x - this.grau;
 		var rotacao = mirareal.rotation;
 		var angulos = rotacao.eulerAngles;
@@ -114,14 +113,14 @@ public class galinha : MonoBehaviour
 				if(this.ciclo >= 2 && !parar)
 				{
 					Object.Instantiate<GameObject>(Egg, this.buraco.position, this.buraco.rotation);
-					parar = confirmar;
+					parar = true;
 				}
 				galiob.GetComponent<Rigidbody2D>().simulated = false;
 				this.voltar();
 				this.ataque2 = true;
 				tiro = tiro + Time.deltaTime;
 			}
-			if(!(tiro < 0.4f) && (ataque2 == confirmar && !(Fallen)) && !(PhaseTimer < 10))
+			if(!(tiro < 0.4f) && (ataque2 == true && !(Fallen)) && !(PhaseTimer < 10))
 			{
 				Object.Instantiate<GameObject>(balas, this.mira.position, this.mirareal.rotation);
 				sond.Play();
@@ -140,7 +139,7 @@ public class galinha : MonoBehaviour
 				parar = false;
 			}
 		}
-		if(this.Fallen == confirmar)
+		if(this.Fallen == true)
 		{
 		    animadorgalinha.SetBool("escorregar", true);
 			var posicao = galiob.transform.position;

@@ -69,7 +69,6 @@ public class galinha2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var confirmar = true;
 		var angulo = mira.rotation.eulerAngles.x - this.grau;
 		var rotacao = mirareal.rotation;
 		var angulos = rotacao.eulerAngles;
@@ -140,7 +139,7 @@ public class galinha2 : MonoBehaviour
 				if(this.ciclo > 1 && !parar)
 				{
 					Object.Instantiate<GameObject>(Egg, this.buraco.position, this.buraco.rotation);
-					parar = confirmar;
+					parar = true;
 				}
 				galiob.GetComponent<Rigidbody2D>().simulated = false;
 				this.tiro = this.tiro + Time.deltaTime;
@@ -152,9 +151,9 @@ public class galinha2 : MonoBehaviour
 				volta = this.galinha.position;
 				volta.y = voltaY;
                 this.galinha.position = volta;
-				this.ataque2 = confirmar;
+				this.ataque2 = true;
 			}
-			if(!(this.tiro < 0.3f) && (this.ataque2 == confirmar && (!(this.Fallen) && this.tiros < 40)))
+			if(!(this.tiro < 0.3f) && (this.ataque2 == true && (!(this.Fallen) && this.tiros < 40)))
 			{
 				mira.LookAt(this.posi3);
 				angulo = mira.rotation.eulerAngles.x - this.grau + 110;
@@ -170,10 +169,10 @@ public class galinha2 : MonoBehaviour
 				sond.Play();
 				if(this.tiros >= 40)
 				{
-					retbola = confirmar;
+					retbola = true;
 				}
 			}
-			if(!(this.tiro < 0.3f) && (this.ataque2 == confirmar && (!(this.Fallen) && this.retbola == confirmar)))
+			if(!(this.tiro < 0.3f) && (this.ataque2 == true && (!(this.Fallen) && this.retbola == true)))
 			{
 				mira.LookAt(this.posi5);
 				angulo = mira.rotation.eulerAngles.x - this.grau;
@@ -206,7 +205,7 @@ public class galinha2 : MonoBehaviour
 		}
 		if(!(this.vidas > 0))
 		{
-			this.Fallen = confirmar;
+			this.Fallen = true;
 			animadorgalinha.SetBool("escorregar", true);
 		    animadorgalinha.SetBool("morrer", true);
 			var posicaoFinal = this.transform.position;

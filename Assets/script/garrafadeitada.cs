@@ -47,7 +47,6 @@ public class garrafadeitada : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var confirmar = true;
 		this.distancia = Vector3.Distance(this.garrafa.position, this.alvo.transform.position);
 		this.pprecionado = Input.GetKeyDown("p");
 		this.iprecionado = Input.GetKeyDown("i");
@@ -55,9 +54,9 @@ public class garrafadeitada : MonoBehaviour
 		p_touch = tomate.GetComponent<movertomate>().atacfogo;
 		o_touch = tomate.GetComponent<movertomate>().atacraio;
 		i_touch = tomate.GetComponent<movertomate>().atacagua;
-		if(pprecionado == confirmar || oprecionado == confirmar || iprecionado == confirmar || p_touch == confirmar || o_touch == confirmar || i_touch == confirmar)
+		if(pprecionado == true || oprecionado == true || iprecionado == true || p_touch == true || o_touch == true || i_touch == true)
 		{
-			atacando = confirmar;
+			atacando = true;
 		}else {
 			atacando = false;
 		}
@@ -77,12 +76,12 @@ public class garrafadeitada : MonoBehaviour
             this.mcamera.position = posicao;
             tomate.GetComponent<cameraseguir>().seguir = false;
         }else {
-            tomate.GetComponent<cameraseguir>().seguir = confirmar;
+            tomate.GetComponent<cameraseguir>().seguir = true;
             var posicao = mcamera.position;
             posicao.z = -12;
             this.mcamera.position = posicao;
         }
-		if(!(this.distancia > 3.3f) && atacando == confirmar)
+		if(!(this.distancia > 3.3f) && atacando == true)
 		{
 			contador++;
 		}
@@ -96,7 +95,7 @@ public class garrafadeitada : MonoBehaviour
 		    animador.SetBool("garrafad4", true);
 		    animador2.SetBool("jato de refri", true);
 		    animador2.SetBool("sem jato", true);
-			tampa.simulated = confirmar;
+			tampa.simulated = true;
 			tampa.AddForce(this.transform.right * 2000);
 		    animador3.SetBool("tombando", true);
             contador = 110;

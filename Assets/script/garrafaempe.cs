@@ -37,7 +37,6 @@ public class garrafaempe : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var confirmar = true;
 		this.distancia = Vector3.Distance(this.garrafa.position, this.tomate.transform.position);
 		this.pprecionado = Input.GetKeyDown("p");
 		this.iprecionado = Input.GetKeyDown("i");
@@ -45,13 +44,13 @@ public class garrafaempe : MonoBehaviour
 		p_touch = tomate.GetComponent<movertomate>().atacfogo;
 		o_touch = tomate.GetComponent<movertomate>().atacraio;
 		i_touch = tomate.GetComponent<movertomate>().atacagua;
-		if(pprecionado == confirmar || oprecionado == confirmar || iprecionado == confirmar || p_touch == confirmar || o_touch == confirmar || i_touch == confirmar)
+		if(pprecionado == true || oprecionado == true || iprecionado == true || p_touch == true || o_touch == true || i_touch == true)
 		{
-			atacando = confirmar;
+			atacando = true;
 		}else {
 			atacando = false;
 		}
-		if(!(this.distancia > 3.3f) && atacando == confirmar)
+		if(!(this.distancia > 3.3f) && atacando == true)
 		{
 			contador++;
 		}
@@ -65,7 +64,7 @@ public class garrafaempe : MonoBehaviour
 			escala.x = 1;
 			this.espuma.localScale = escala;
 			this.animador.SetBool("borbulhando2", true);
-			this.tampa.simulated = confirmar;
+			this.tampa.simulated = true;
 			this.tampa.AddForce(this.transform.up * 2000);
 			this.contador = 110;
 		}

@@ -40,7 +40,6 @@ tomate = GameObject.FindWithTag("Player");
 Animador2 = tomate.GetComponent<Animator>();
 }
 public virtual void Update () {
-bool bz = true;
 
 
 distancia = Vector3.Distance(transform.position, espada.transform.position);
@@ -87,7 +86,7 @@ linguicaO.GetComponent<linguica>().andando2 = true; tempo2 = 0;}
 
 //voltar a atacar
 if (deley >= 0.7f){deley = 0; atacando = false;}
-if (atacando == bz){deley += Time.deltaTime;}
+if (atacando == true){deley += Time.deltaTime;}
 
 //calculos danos
 if (distancia <=0.7f && pprecionado == true && atacando == false) {

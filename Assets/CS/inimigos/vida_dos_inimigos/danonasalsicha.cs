@@ -44,7 +44,6 @@ espada = GameObject.FindWithTag("espada");
 Animador2 = tomate.GetComponent<Animator>();
 }
 public virtual void Update () {
-bool bz = true;
 
 if (transform.localScale.x > 0){
 
@@ -82,7 +81,7 @@ if (deley >= 0.6f){deley = 0; atacando = false;
 salsichaO.GetComponent<salsicha>().andando2 = true;
 Animador.SetBool("apanhar",false);
 }
-if (atacando == bz){deley += Time.deltaTime;}
+if (atacando == true){deley += Time.deltaTime;}
 
 // calculos de danos
 

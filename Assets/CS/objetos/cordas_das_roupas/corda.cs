@@ -14,7 +14,6 @@ public class corda : MonoBehaviour {
 public virtual void Update () {
 
 
-bool bm = true;
 
 if (transform.localPosition.y <= 14){
 if (transform.localPosition.y > 5){
@@ -43,7 +42,7 @@ transform.localPosition = localbase;}
 
 distancia = Vector3.Distance(transform.position, tomate.transform.position);
 
-if (balanco == bm){tempo += Time.deltaTime;}
+if (balanco == true){tempo += Time.deltaTime;}
 if (tempo >= 0.5f){
 tempo = 0;
 balanco =  false;
