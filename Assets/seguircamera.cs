@@ -14,13 +14,11 @@ public class seguircamera : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		float Variavel  = cameraa.position.x;
 		Vector3 pos = transform.position;
-		pos.x = Variavel;
+		pos.x = cameraa.position.x;
 		transform.position = pos;
-		Variavel = cameraa.position.y;
 		pos = transform.position;
-		pos.y = Variavel;
+		pos.y = cameraa.position.y;
 		transform.position = pos;
 	}
 }

@@ -34,16 +34,14 @@ public class serradanohorizon : MonoBehaviour {
 		}
 		if (tempo <= 5)
 		{
-			float Variavel =  Mathf.Lerp (transform.position.y , ponto1.position.y , Time.deltaTime * 0.5f);
 			Vector3 pos = transform.position;
-			pos.y =   Variavel ;
+			pos.y = Mathf.Lerp (transform.position.y , ponto1.position.y , Time.deltaTime * 0.5f);
 			transform.position = pos;
 		}
 		if (tempo >= 5)
 		{
-			float Variavel =  Mathf.Lerp (transform.position.y , ponto2.position.y , Time.deltaTime * 0.5f);
 			Vector3 pos = transform.position;
-			pos.y =   Variavel ;
+			pos.y = Mathf.Lerp (transform.position.y , ponto2.position.y , Time.deltaTime * 0.5f);
 			transform.position = pos;
 		}
 		if (tempo >= 10 )

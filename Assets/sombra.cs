@@ -14,9 +14,8 @@ public class sombra : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		float Variavel = tomate.position.x;
 		Vector3 pos = transform.position;
-		pos.x = Variavel;
+		pos.x = tomate.position.x;
 		transform.position = pos;
 	}
 }

@@ -184,11 +184,11 @@ public class moveespeto : MonoBehaviour
 			
 			
 			
-				var d  =  UnityEngine.Mathf .Lerp ( transform .position .x  ,  alvo .position .x  ,  UnityEngine.Time .deltaTime * 25 );
+				var novoX  =  UnityEngine.Mathf .Lerp ( transform .position .x  ,  alvo .position .x  ,  UnityEngine.Time .deltaTime * 25 );
 
 			
 			
-transform .position  =  new Vector3 (d, transform.position.y  , transform.position.z );
+transform .position  =  new Vector3 (novoX, transform.position.y  , transform.position.z );
 
 			
 			

@@ -22,19 +22,15 @@ public class movimentoserra : MonoBehaviour
         {
             if (tempo <= voltar && tempo >= 0)
             {
-                var a = transform.localPosition.y + 15 * Time.deltaTime;
-
                 var insere = transform.localPosition;
-                insere.y = a;
+                insere.y = transform.localPosition.y + 15 * Time.deltaTime;
                 transform.localPosition = insere;
             }
 
             if (tempo >= voltar && tempo <= EndTime)
             {
-                var a = transform.localPosition.y - 15 * Time.deltaTime;
-
                 var insere = transform.localPosition;
-                insere.y = a;
+                insere.y = transform.localPosition.y - 15 * Time.deltaTime;
                 transform.localPosition = insere;
             }
 
@@ -47,19 +43,15 @@ public class movimentoserra : MonoBehaviour
         {
             if (tempo <= voltar && tempo >= 0)
             {
-                var a = transform.localPosition.x + 15 * Time.deltaTime;
-
                 var insere = transform.localPosition;
-                insere.x = a;
+                insere.x = transform.localPosition.x + 15 * Time.deltaTime;
                 transform.localPosition = insere;
             }
 
             if (tempo >= voltar && tempo <= EndTime)
             {
-                var a = transform.localPosition.x - 15 * Time.deltaTime;
-
                 var insere = transform.localPosition;
-                insere.x = a;
+                insere.x = transform.localPosition.x - 15 * Time.deltaTime;
                 transform.localPosition = insere;
             }
 

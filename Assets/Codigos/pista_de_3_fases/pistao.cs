@@ -36,8 +36,7 @@ public class pistao : MonoBehaviour
         }
         if(tempo2 >= 0.5f)
         {
-            var pista = PistonBody.GetComponent<Rigidbody2D>();
-            pista.simulated = false;
+            PistonBody.GetComponent<Rigidbody2D>().simulated = false;
             tempo2 = 0;
             espera = false;
             var move = transform.localPosition;
@@ -46,8 +45,7 @@ public class pistao : MonoBehaviour
         }
         if (tempo >= 3)
         {
-            var pista = PistonBody.GetComponent<Rigidbody2D>();
-            pista.simulated = true;
+            PistonBody.GetComponent<Rigidbody2D>().simulated = true;
             tempo = 0;
             espera = true;
         }

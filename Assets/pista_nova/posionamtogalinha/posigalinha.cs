@@ -15,10 +15,10 @@ public class posigalinha : MonoBehaviour
     {     
         distancia = (int)Vector3.Distance(transform.position, alvo.position);
 
-        var movimentospeed = Mathf.Lerp(transform.position.x, alvo.position.x, Time.deltaTime * 3);
+        var novoX = Mathf.Lerp(transform.position.x, alvo.position.x, Time.deltaTime * 3);
         var movimenta = transform.position;
 
-        movimenta.x = movimentospeed;
+        movimenta.x = novoX;
         transform.position = movimenta;
     }
 

@@ -15,9 +15,8 @@ public class reposicaodecamera : MonoBehaviour
     {
         if (alvo.position.x >= transform.position.x)
         {
-            var rota = 50;
             var move = alvo.position;
-            move.y = rota;
+            move.y = 50;
             alvo.position = move;
         }
       

@@ -16,9 +16,8 @@ public class reposicionarcubo : MonoBehaviour
         if (transform.position.y <= sumir)
         {
             transform.position = aparecer;
-            var rota = 0;
             var move = transform.rotation;
-            move.z = rota;
+            move.z = 0;
             transform.rotation = move;
         }
     }

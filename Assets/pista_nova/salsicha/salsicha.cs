@@ -86,19 +86,17 @@ public class salsicha : MonoBehaviour
         if (tempo < 2.5f && andando == true && andando2 == true)
         {
             transform.Translate(-0.02f, 0, 0);
-            var raio = -1;
-            var rot = transform.localScale;
-            rot.x = raio;
-            transform.localScale = rot;
+            var escala = transform.localScale;
+            escala.x = -1;
+            transform.localScale = escala;
         }
 
         if (tempo > 2.5f && andando == true && andando2 == true)
         {
             transform.Translate(0.02f, 0, 0);
-            var raio = 1;
-            var rot = transform.localScale;
-            rot.x = raio;
-            transform.localScale = rot;
+            var escala = transform.localScale;
+            escala.x = 1;
+            transform.localScale = escala;
         }
     }
 }

@@ -26,16 +26,13 @@ posicaox.x = Anchor.transform.position.x;
 transform.position = posicaox;
 
 if (transform.localPosition.y > 14){
-int yo = 13;
 Vector3 localtopo = transform.localPosition;
-localtopo.y = yo;
+localtopo.y = 13;
 transform.localPosition = localtopo;}
 
 if (transform.localPosition.y < 5){
-int po = 6;
-
 Vector3 localbase = transform.localPosition;
-localbase.y = po;
+localbase.y = 6;
 transform.localPosition = localbase;}
 
 
