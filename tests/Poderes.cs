@@ -1,9 +1,9 @@
-// J2: the three power attacks, by keys and touch; a power's touch button hidden while its level is 0.
+// The three power attacks, by keys and touch; a power's touch button hidden while its level is 0.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J02_Poderes : Cena
+public class Poderes : Cena
 {
 	[Theory]
 	[InlineData("p", 1, "atacar")]

@@ -1,9 +1,9 @@
-// J17: level mechanisms.
+// Level mechanisms.
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class J17_Mecanismos : Cena
+public class Mecanismos : Cena
 {
 	static Rigidbody2D Corpo => Fase1.tomate.GetComponent<Rigidbody2D>();
 

@@ -1,8 +1,8 @@
-// J1: move the tomato, by keys and touch; movertomate3d on belt stages.
+// Move the tomato, by keys and touch; movertomate3d on belt stages.
 using UnityEngine;
 using Xunit;
 
-public class J01_Mover : Cena
+public class MoverOTomate : Cena
 {
 	[Fact]
 	public void Teclas_a_e_d_correm_viram_e_soltar_volta_a_velocidade()

@@ -1,10 +1,10 @@
-// J14: intro and ending cutscenes. J15: tutorial dialogue.
+// Intro and ending cutscenes; tutorial dialogue.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J14_J15_CenasETutorial : Cena
+public class CenasETutorial : Cena
 {
 	static cutcene Abertura()
 	{

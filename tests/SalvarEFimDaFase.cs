@@ -1,10 +1,10 @@
-// J10: save game. J11: stage completion.
+// Save game; stage completion.
 using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J10_J11_SalvarEFimDaFase : Cena
+public class SalvarEFimDaFase : Cena
 {
 	[Fact]
 	public void Niveis_e_fase_ficam_no_arquivo_e_voltam_em_objetos_novos_de_outra_execucao()

@@ -1,10 +1,10 @@
-// J6: enemies take power damage and die.
+// Enemies take power damage and die.
 using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class J06_DanoNosInimigos : Cena
+public class DanoNosInimigos : Cena
 {
 	[Fact]
 	public void Salsicha_perde_o_nivel_do_poder_uma_vez_por_espera_some_as_vidas_e_morre_largando_semente()

@@ -1,9 +1,9 @@
-// J7: the chicken boss.
+// The chicken boss.
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class J07_Chefe : Cena
+public class Chefe : Cena
 {
 	GameObject galinha;
 	galinha fase1;

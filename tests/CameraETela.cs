@@ -1,10 +1,10 @@
-// J16: camera and screen.
+// Camera and screen.
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandardAssets.Utility;
 using Xunit;
 
-public class J16_Camera : Cena
+public class CameraETela : Cena
 {
 	static Transform Camera => GameObject.FindWithTag("MainCamera").transform;
 

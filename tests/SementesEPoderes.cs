@@ -1,9 +1,9 @@
-// J9: seeds and powers.
+// Seeds and powers.
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class J09_Sementes : Cena
+public class SementesEPoderes : Cena
 {
 	static GameOverHandler Fim => GameObject.FindWithTag("morte").GetComponent<GameOverHandler>();
 

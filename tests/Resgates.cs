@@ -1,9 +1,9 @@
-// J8: rescue friends.
+// Rescue friends.
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class J08_Resgates : Cena
+public class Resgates : Cena
 {
 	static void Ligar(Component c, string campo, object valor) => c.GetType().GetField(campo)?.SetValue(c, valor);
 

@@ -1,9 +1,9 @@
-// J3: health and hazards.
+// Health and hazards.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J03_Perigos : Cena
+public class Perigos : Cena
 {
 	[Fact]
 	public void Serra_tira_2_a_cada_meio_segundo_no_alcance_e_a_dor_passa_em_0_4s()

@@ -1,10 +1,10 @@
-// J4: death and retry.
+// Death and retry.
 using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J04_Morte : Cena
+public class Morte : Cena
 {
 	static GameOverHandler Fim => GameObject.FindWithTag("morte").GetComponent<GameOverHandler>();
 

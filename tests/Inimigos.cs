@@ -1,8 +1,8 @@
-// J5: enemies patrol and strike.
+// Enemies patrol and strike.
 using UnityEngine;
 using Xunit;
 
-public class J05_Inimigos : Cena
+public class Inimigos : Cena
 {
 	[Fact]
 	public void Salsicha_patrulha_virada_para_onde_anda_e_golpeia_no_alcance_depois_de_recarregar()

@@ -1,10 +1,10 @@
-// J12: the stage-select map. J13: trophies.
+// The stage-select map; trophies.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J12_J13_MapaETrofeus : Cena
+public class MapaETrofeus : Cena
 {
 	static string Cena => SceneManager.GetActiveScene().name;
 
