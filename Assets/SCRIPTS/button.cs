@@ -3,10 +3,6 @@ using UnityEngine.EventSystems;
 
 public partial class button : MonoBehaviour
 {
-	public button()
-	{
-	}
-
 	public void OnPointerDown(PointerEventData eventData)
 	{
 		this.pressing = true;
